@@ -109,7 +109,7 @@ namespace SelsaRen.Clean
             // TrialExpired whatever the arguments are.
             if (!IsInTrialOrActivated())
             {
-                throw new CliException((int)CleanErrors.TrialExpired, CliStrings.TrialExpired);
+                throw new CliException((int)CleanErrors.ErrorActivation, CliStrings.TrialExpired);
             }
 
             // The switch collection always comes from CreateSwitches, so this cast yields the
@@ -274,7 +274,7 @@ namespace SelsaRen.Clean
                                             _switches.DependencyType.FullName, _switches.OutputFormat.ShortName, _switches.OutputFormat.FullName, 
                                             ALL_GRAPHIC_FORMATS);
 
-                    throw new CliException((int)CleanErrors.InvalidInputSource, _err);
+                    throw new CliException((int)CleanErrors.ErrorArgumentCombination, _err);
                 }    
             }
 
@@ -287,7 +287,7 @@ namespace SelsaRen.Clean
                                             _switches.Layout.FullName, _switches.OutputFormat.ShortName, _switches.OutputFormat.FullName, 
                                             ALL_GRAPHIC_FORMATS);
 
-                    throw new CliException((int)CleanErrors.InvalidInputSource, _err);                 
+                    throw new CliException((int)CleanErrors.ErrorArgumentCombination, _err);                 
                 }   
             }
 
@@ -300,7 +300,7 @@ namespace SelsaRen.Clean
                                             _switches.DvOptions.FullName, _switches.OutputFormat.ShortName, _switches.OutputFormat.FullName, 
                                             ALL_GRAPHIC_FORMATS);
 
-                    throw new CliException((int)CleanErrors.InvalidInputSource, _err);                    
+                    throw new CliException((int)CleanErrors.ErrorArgumentCombination, _err);                    
                 }
             }
 
@@ -312,7 +312,7 @@ namespace SelsaRen.Clean
                                             _switches.Schema.FullName, _switches.OutputFormat.ShortName, _switches.OutputFormat.FullName,
                                             ALL_GRAPHIC_FORMATS);
 
-                    throw new CliException((int)CleanErrors.InvalidInputSource, _err);
+                    throw new CliException((int)CleanErrors.ErrorArgumentCombination, _err);
                 }
             }
 
@@ -324,7 +324,7 @@ namespace SelsaRen.Clean
                                             _switches.Name.FullName, _switches.OutputFormat.ShortName, _switches.OutputFormat.FullName,
                                             ALL_GRAPHIC_FORMATS);
 
-                    throw new CliException((int)CleanErrors.InvalidInputSource, _err);
+                    throw new CliException((int)CleanErrors.ErrorArgumentCombination, _err);
                 }
             }
 
@@ -353,7 +353,7 @@ namespace SelsaRen.Clean
                 }
                 catch (Exception)
                 {
-                    throw new CliException((int)CleanErrors.GeneralError, CliStrings.DepViewerOptionsFileParseError);
+                    throw new CliException((int)CleanErrors.ErrorGeneral, CliStrings.DepViewerOptionsFileParseError);
                 }
             }
 
@@ -390,7 +390,7 @@ namespace SelsaRen.Clean
                                             _switches.ReportOptions.FullName, _switches.OutputFormat.ShortName, _switches.OutputFormat.FullName,
                                             "html or xml");
 
-                    throw new CliException((int)CleanErrors.InvalidInputSource, _err);
+                    throw new CliException((int)CleanErrors.ErrorArgumentCombination, _err);
                 }
 
                 CliReports _reportValue = (CliReports)_switches.ReportOptions.Value;
@@ -439,7 +439,7 @@ namespace SelsaRen.Clean
                 // exit code.
                 if (!CleanEngine.Analyze(CleanCommon.CurrentProject, null))
                 {
-                    return (int)CleanErrors.GeneralError;
+                    return (int)CleanErrors.ErrorGeneral;
                 }
 
                 _res = WriteOutput();
@@ -569,7 +569,7 @@ namespace SelsaRen.Clean
                         }
                         catch (Exception _e)
                         {
-                            throw new CliException((int)CleanErrors.DirNotExist, String.Format(CultureInfo.InvariantCulture, CliStrings.IncorrectDirectoryFmt, _folder) + _e.Message);
+                            throw new CliException((int)CleanErrors.ErrorIo, String.Format(CultureInfo.InvariantCulture, CliStrings.IncorrectDirectoryFmt, _folder) + _e.Message);
                         }
 
                         if (!(_sl.ContainsKey(_correctDoc)))
@@ -759,14 +759,14 @@ namespace SelsaRen.Clean
                 if (!CleanCommon.CurrentProject.DatabaseInfo.ExistDatabase(CleanCommon.CurrentProject.DatabaseInfo.DatabaseName))
                 {
                     string _err = string.Format(CultureInfo.InvariantCulture, CliStrings.DatabaseNotExistFmt, CleanCommon.CurrentProject.DatabaseInfo.DatabaseName);
-                    throw new CliException((int)CleanErrors.ConnectErr, _err);
+                    throw new CliException((int)CleanErrors.ErrorDatabaseNoExist, _err);
                 }
 
                 CleanCommon.CurrentProject.DatabaseInfo.CloseConnect();
             }
             catch (Exception _e)
             {
-                throw new CliException((int)CleanErrors.ConnectErr, String.Format(CultureInfo.InvariantCulture, CliStrings.ConnectionFailedWithMessage, CleanCommon.CurrentProject.DatabaseInfo.ServerName, _e.Message));
+                throw new CliException((int)CleanErrors.ErrorServerNoExist, String.Format(CultureInfo.InvariantCulture, CliStrings.ConnectionFailedWithMessage, CleanCommon.CurrentProject.DatabaseInfo.ServerName, _e.Message));
             }
             //load selection profile    
             if ((CommandLineSwitches.SelectionProfile != null) && CommandLineSwitches.SelectionProfile.IsApplied)
@@ -778,12 +778,12 @@ namespace SelsaRen.Clean
                 if (!File.Exists(_selProfileName))
                 {
                     string _err = String.Format(CultureInfo.InvariantCulture, CliStrings.SelectionProfileNotExistFmt, CorrectFileName(_selProfileName));
-                    throw new CliException((int)CleanErrors.DirNotExist, _err);
+                    throw new CliException((int)CleanErrors.ErrorIo, _err);
                 }
 
                 if (!(CleanCommon.CurrentProject.LoadSelectionProfile(_selProfileName)))
                 {
-                    throw new CliException((int)CleanErrors.GeneralError, CliStrings.SelectionProfileParseError);
+                    throw new CliException((int)CleanErrors.ErrorGeneral, CliStrings.SelectionProfileParseError);
                 }
             }
 
@@ -797,7 +797,7 @@ namespace SelsaRen.Clean
                 }
                 catch (Exception)
                 {
-                    throw new CliException((int)CleanErrors.GeneralError, CliStrings.BitwiseError);
+                    throw new CliException((int)CleanErrors.ErrorGeneral, CliStrings.BitwiseError);
                 }
 
                 foreach (SqlObjectType _type in SqlObjectUtil.DatabaseTypes)
@@ -826,7 +826,7 @@ namespace SelsaRen.Clean
                     string _err = string.Format(CultureInfo.InvariantCulture, CliStrings.ShouldBeWithValuesFmt, m_commandLineSwitches.Backup.ShortName, m_commandLineSwitches.Backup.FullName,
                                                 m_commandLineSwitches.OutputFormat.ShortName, m_commandLineSwitches.OutputFormat.FullName, "SQLDROP");
 
-                    throw new CliException((int)CleanErrors.InvalidInputSource, _err);
+                    throw new CliException((int)CleanErrors.ErrorArgumentCombination, _err);
                 }
 
                 string _backupStr = (string)CommandLineSwitches.Backup.Value;
@@ -855,7 +855,7 @@ namespace SelsaRen.Clean
                         catch (Exception _e)
                         {
                             string _err = String.Format(CultureInfo.InvariantCulture, CliStrings.IncorrectDirectoryFmt, _backupStr) + _e.Message;
-                            throw new CliException((int)CleanErrors.DirNotExist, _err);
+                            throw new CliException((int)CleanErrors.ErrorIo, _err);
                         }
 
                         // The path must exist as given; the full path, with any trailing backslash
@@ -863,7 +863,7 @@ namespace SelsaRen.Clean
                         if (!Directory.Exists(_backupStr))
                         {
                             string _err = String.Format(CultureInfo.InvariantCulture, CliStrings.DirDoesNotExistFmt, _backupStr);
-                            throw new CliException((int)CleanErrors.DirNotExist, _err);
+                            throw new CliException((int)CleanErrors.ErrorIo, _err);
                         }
                         Startup.CleanOptionsScript.BackupDirectory = _correctDoc.EndsWith(@"\",StringComparison.InvariantCultureIgnoreCase) ? _correctDoc.Substring(0, _correctDoc.Length - 1) : _correctDoc;
                     }
@@ -1121,10 +1121,10 @@ namespace SelsaRen.Clean
 
                 // Reached when a parser exists but no root was built, either because nothing was
                 // checked or because the collection is empty.
-                throw new CliException((int)CleanErrors.GeneralError, CliStrings.GenerationImageErrorNoObjects);
+                throw new CliException((int)CleanErrors.ErrorGeneral, CliStrings.GenerationImageErrorNoObjects);
             }
 
-            throw new CliException((int)CleanErrors.GeneralError, CliStrings.GenerationImageErrorParseError);
+            throw new CliException((int)CleanErrors.ErrorGeneral, CliStrings.GenerationImageErrorParseError);
         }
 
         /// <param name="sender">a item</param>
@@ -1248,7 +1248,7 @@ namespace SelsaRen.Clean
             {
                 // An existing file without force-overwrite throws rather than returning false, so
                 // callers never see a false result.
-                throw new CliException((int)CleanErrors.DirNotExist, CliStrings.IoError);
+                throw new CliException((int)CleanErrors.ErrorIo, CliStrings.IoError);
             }
 
             //file is not writable due to an error on writting file

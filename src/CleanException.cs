@@ -5,19 +5,10 @@ using System.Security.Principal;
 using Microsoft.Win32;
 using System.Data.SqlClient;
 using Janus.Windows.GridEX;
-using SelsaRen.Clean.TransactionSQLParser;
 using SelsaRen.Clean.Classes;
-using SelsaRen.Clean.UI;
-using SelsaRen.Common.CommonLib.DesignPatterns.Singleton;
-using SelsaRen.Common.DependencyGraph.Classes;
-using SelsaRen.Common.CommonLib;
-using SelsaRen.Common.CommonLib.Analytics;
 using SelsaRen.Common.DependencyViewer.Shared;
 using SelsaRen.Common.DependencyViewer.Classes;
 using SelsaRen.Common.Metro;
-using SelsaRen.Common.Metro.UI;
-using SelsaRen.Common.Scripting.Enums;
-using SelsaRen.Common.Scripting.Classes;
 using Janus.Windows.UI.Dock;
 
 

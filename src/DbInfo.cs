@@ -1403,7 +1403,7 @@ td	{font-family: Verdana, Arial, 'MS Sans Serif';
 								for (int j = 0; j < po.Dependencies.Count; 
 									j++)
 								{
-									Dependency dep = po.Dependencies[j];
+									Common.Dependency.Dependency dep = po.Dependencies[j];
 									// Only dependencies that point back to the analysed database
 									// count. An empty server name, the connect name or the real
 									// server name all qualify.

@@ -18,7 +18,7 @@ using SelsaRen.Common.Scripting;
 using SelsaRen.Common.UI.Forms;
 using SelsaRen.Common.Db;
 
-using CleanCommon = SelsaRen.Clean.Common;
+using CleanCommon = SelsaRen.Clean.CleanCommon;
 using SelsaRen.Common.Misc;
 
 namespace SelsaRen.Clean
@@ -502,7 +502,7 @@ namespace SelsaRen.Clean
         /// replaced by every real column not named in the parsed list. Returns null if those
         /// columns cannot be read.
         /// </summary>
-        public static List<CleanColumnDependency> GetColDepCollection(Dependency obj, Scripting scr)
+        public static List<CleanColumnDependency> GetColDepCollection(Common.Dependency.Dependency obj, Scripting scr)
         {
             List<CleanColumnDependency> list = new List<CleanColumnDependency>();
 
@@ -660,7 +660,7 @@ namespace SelsaRen.Clean
         {
             for (int iter = 0; iter < arr.Count; iter++)
             {
-                Dependency dep = arr[iter];
+                Common.Dependency.Dependency dep = arr[iter];
 
                 string schemaName = dep.SchemaName;
 
@@ -1651,7 +1651,7 @@ namespace SelsaRen.Clean
 
         #region Private methods
 
-        private static ColumnsCollection GetScriptingColumnsCollection(Dependency obj, Scripting scr)
+        private static ColumnsCollection GetScriptingColumnsCollection(Common.Dependency.Dependency obj, Scripting scr)
         {
             //get referenced columns names
             ColumnsCollection scriptingColumns = null;

@@ -170,7 +170,7 @@ namespace SelsaRen.Clean.Classes
 			// With the filter off, everything is visible. None shows only zero values, and
 			// GreaterZero shows only positive values.
 			if (filter.UseFilter == false ||
-					(valSelected == DigitalFilterValue.None && val == 0) ||
+					(valSelected == DigitalFilterValue.Zero && val == 0) ||
 					(valSelected == DigitalFilterValue.GreaterZero && val > 0))
 				return true;
 

@@ -20,19 +20,16 @@ using Janus.Data;
 using Janus.Windows.GridEX;
 using Janus.Windows.Ribbon;
 using Janus.Windows.UI.CommandBars;
-using SelsaRen.Clean.Dialogs;
 using CollapsibleSplitter = SelsaRen.Common.UI.Controls.NET20.CollapsibleSplitter;
 using Janus.Windows.FilterEditor;
 using Shapes = Crainiate.Diagramming.Shapes;
 using Janus.Windows.UI.Dock;
-using SelsaRen.Common.UI.NET20.Controls;
 using DockStyle = Janus.Windows.UI.Dock.DockStyle;
 using SelsaRen.Common.UI.Forms;
 using ShapeLayout = Crainiate.Diagramming.Shapes.ShapeLayout;
-using SelsaRen.Clean.Data;
 using SelsaRen.Clean.Controls;
 using SelsaRen.Clean.Properties;
-using Shared;
+using SelsaRen.Common.DependencyViewer.Shared;
 
 
 namespace SelsaRen.Clean.Forms
@@ -615,7 +612,7 @@ namespace SelsaRen.Clean.Forms
             ViewDDL.IsVisible = sqlObject != null;
         }
 
-        void cmgObjectBrowser_CommandClick(object sender, CommandEventArgs e)
+        void cmgObjectBrowser_CommandClick(object sender, Janus.Windows.UI.CommandBars.CommandEventArgs e)
         {
             if (e.Command.Key == SelectAll.Key)
             {

@@ -1,20 +1,14 @@
 using System;
 using System.Windows.Forms;
 
-using SelsaRen.Clean.Classes.Collections;
 using SelsaRen.Clean.Classes.Project;
 using SelsaRen.Clean.Controls.DepViewer;
-using SelsaRen.Clean.Dialogs.ColumnsChooser;
 using SelsaRen.Clean.Forms;
-using SelsaRen.Common.ComparisonResult;
 using SelsaRen.Common.DependencyViewer;
 using SelsaRen.Common.DependencyViewer.Objects;
 using SelsaRen.Common.DependencyViewer.UI;
-using SelsaRen.Common.ErrorReport;
 using SelsaRen.Common.Logging;
 using SelsaRen.Common.Scripting;
-using SelsaRen.Common.Static;
-using SelsaRen.Common.UI.Colors;
 using SelsaRen.Common.UI.Forms;
 using SelsaRen.Dependency;
 using SelsaRen.Dependency.DAL;
@@ -36,9 +30,6 @@ using Janus.Windows.EditControls;
 using Janus.Windows.FilterEditor;
 using Janus.Windows.Ribbon;
 using SelsaRen.Diagram.Controls;
-using SelsaRen.Common.Licensing;
-using SelsaRen.Clean.Classes.User;
-using SelsaRen.Clean.Forms.Metro;
 using SelsaRen.Clean.Gui;
 
 namespace SelsaRen.Clean.Forms

@@ -8,7 +8,6 @@ using System.Text;
 using System.Collections.Generic;
 using SelsaRen.Clean.Classes.Options;
 using SelsaRen.Clean.Properties;
-using SelsaRen.Common.Metro.EventsArgs;
 using SelsaRen.Common.Metro;
 
 namespace SelsaRen.Clean.Forms

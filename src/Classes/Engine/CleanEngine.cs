@@ -5,7 +5,6 @@ using System.Globalization;
 using System.Collections.Specialized;
 using System.Windows.Forms;
 using SelsaRen.Common.UI.Forms;
-using SelsaRen.Common.Misc.Files;
 using SelsaRen.Common.Logging;
 using SelsaRen.Common.DependencyViewer;
 using SelsaRen.Clean.Gui.Forms;

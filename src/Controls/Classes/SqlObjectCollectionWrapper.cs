@@ -1,9 +1,5 @@
 using SelsaRen.Clean.Classes;
 using SelsaRen.Clean.Classes.Project;
-using SelsaRen.Clean.Classes.Settings;
-using SelsaRen.Clean.Classes.Settings.FilterModels;
-using SelsaRen.Clean.Core.Logging;
-using SelsaRen.Common.CommonLib;
 using System;
 using System.ComponentModel;
 using System.Data.SqlClient;

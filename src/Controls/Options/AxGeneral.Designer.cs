@@ -1,4 +1,3 @@
-using SelsaRen.Clean.Dialogs.Help;
 using SelsaRen.Common.Metro;
 
 namespace SelsaRen.Clean.Controls.Options

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using SelsaRen.Clean.Classes;
 using SelsaRen.Clean.Classes.ViewModel;
-using SelsaRen.Clean.Dialogs.Help;
 using SelsaRen.Clean.Properties;
 using SelsaRen.Common.Metro;
 using Janus.Windows.EditControls;

@@ -3,14 +3,12 @@ using System.Data;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using Janus.Windows.UI.CommandBars;
-using SelsaRen.Clean.DependancyUtil;
 using SelsaRen.Clean.Properties;
 using SelsaRen.Common;
 using SelsaRen.Common.Metro;
 using SelsaRen.Common.Scripting;
-using SelsaRen.Common.UI.OpenEditor;
+using static SelsaRen.Common.UI.OpenEditor;
 using SelsaRen.Common.UI.Forms;
-using SelsaRen.Clean.ViewModel;
 using SelsaRen.Clean.Classes;
 
 namespace SelsaRen.Clean.Controls.Project

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using SelsaRen.Clean.Classes;
 using SelsaRen.Clean.Classes.Engine;
 using SelsaRen.Clean.Controls.Classes;
-using SelsaRen.Clean.Controls.Wizards;
 using SelsaRen.Clean.Properties;
 using SelsaRen.Clean.Classes.ViewModel;
 using SelsaRen.Common.Scripting;

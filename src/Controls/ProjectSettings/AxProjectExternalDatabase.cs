@@ -6,7 +6,6 @@ using System.Data;
 using System.Windows.Forms;
 using SelsaRen.Clean.Classes;
 using SelsaRen.Common.Db;
-using SelsaRen.Common.UI.Extension;
 using SelsaRen.Common.UI.Forms;
 using Janus.Windows.GridEX;
 
@@ -249,7 +248,7 @@ namespace SelsaRen.Clean.Controls.ProjectSettings
             gexExternalDatabase_DesignTimeLayout.LayoutString = resources.GetString("gexExternalDatabase_DesignTimeLayout.LayoutString");
             this.gexExternalDatabase.DesignTimeLayout = gexExternalDatabase_DesignTimeLayout;
             this.gexExternalDatabase.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.gexExternalDatabase.FocusCellDisplayMode = Janus.Windows.GridEX.FocusCellDisplayMode.UseSelectedFormattingStyle;
+            this.gexExternalDatabase.FocusCellDisplayMode = Janus.Windows.GridEX.FocusCellDisplayMode.UseSelectedFormatStyle;
             this.gexExternalDatabase.Font = new System.Drawing.Font("Segoe UI", 8.25F);
             this.gexExternalDatabase.GroupByBoxVisible = false;
             this.gexExternalDatabase.HideSelection = Janus.Windows.GridEX.HideSelection.HighlightInactive;

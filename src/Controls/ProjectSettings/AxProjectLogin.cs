@@ -2,13 +2,9 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using SelsaRen.Common.Db;
-using SelsaRen.Common.Extensions;
-using SelsaRen.Common.Security;
-using SelsaRen.Common.Source;
 using SelsaRen.Common.UI;
 using SelsaRen.Common.UI.Controls;
 using SelsaRen.Common.UI.Forms;
-using SelsaRen.Common.UI.Help;
 using SelsaRen.Clean.Properties;
 using SelsaRen.Common;
 

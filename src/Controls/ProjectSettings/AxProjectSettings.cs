@@ -1,5 +1,3 @@
-using SelsaRen.Clean.Helpers;
-using SelsaRen.Common.Helpers;
 using Janus.Windows.ButtonBar;
 using Janus.Windows.UI.Tab;
 using System;

@@ -1,0 +1,18 @@
+namespace SelsaRen.Clean.Classes
+{
+    /// <summary>
+    /// A pair of values handed between threads.
+    /// </summary>
+    public class Tuple<T1, T2>
+    {
+        public Tuple(T1 first, T2 second)
+        {
+            First = first;
+            Second = second;
+        }
+
+        public T1 First { get; private set; }
+
+        public T2 Second { get; private set; }
+    }
+}
