@@ -654,13 +654,13 @@ namespace SelsaRen.Clean
                         CleanCommon.RootOptions.DependencyViewerOption.DependencyType = Shared.DependencyDisplayType.Children;
                         break;
                     case CliDependencyType.Descendents:
-                        CleanCommon.RootOptions.DependencyViewerOption.DependencyType = Shared.DependencyDisplayType.Descendents;
+                        CleanCommon.RootOptions.DependencyViewerOption.DependencyType = Shared.DependencyDisplayType.Descendants;
                         break;
                     case CliDependencyType.ParentsAndChildrenOnly:
                         CleanCommon.RootOptions.DependencyViewerOption.DependencyType = Shared.DependencyDisplayType.ParentsAndChildren;
                         break;
                     case CliDependencyType.ParentsAndDescendents:
-                        CleanCommon.RootOptions.DependencyViewerOption.DependencyType = Shared.DependencyDisplayType.ParentsAndDescendents;
+                        CleanCommon.RootOptions.DependencyViewerOption.DependencyType = Shared.DependencyDisplayType.ParentsAndDescendants;
                         break;
                 }
             }
@@ -675,7 +675,7 @@ namespace SelsaRen.Clean
                         CleanCommon.RootOptions.DependencyViewerOption.Layout = Shared.LayoutType.Circular;
                         break;
                     case CliDependencyLayout.ForceDirectedLayout:
-                        CleanCommon.RootOptions.DependencyViewerOption.Layout = Shared.LayoutType.ForceDirected;
+                        CleanCommon.RootOptions.DependencyViewerOption.Layout = Shared.LayoutType.Flow;
                         break;
                     case CliDependencyLayout.HierarchicalLayout:
                         CleanCommon.RootOptions.DependencyViewerOption.Layout = Shared.LayoutType.Hierarchical;

@@ -7,7 +7,6 @@ using System.Data.SqlClient;
 using Janus.Windows.GridEX;
 using SelsaRen.Clean.Classes;
 using SelsaRen.Common.DependencyViewer.Shared;
-using SelsaRen.Common.DependencyViewer.Classes;
 using SelsaRen.Common.Metro;
 using Janus.Windows.UI.Dock;
 

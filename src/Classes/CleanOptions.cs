@@ -31,9 +31,10 @@ namespace SelsaRen.Clean.Classes
             AuthorHeader = Environment.UserName;
             LegalHeader = string.Empty;
             HighlightRows = true;
-            GroupByType = "group";
+            GroupByType = string.Empty;
             GroupByCategory = string.Empty;
             NoGroup = string.Empty;
+            ColumnLevel = true;
             GroupByTypeRibbonButtonState = true;
             ShowObjectFilerRibbonButtonState = true;
             ShowDependenciesRibbonButtonState = true;

@@ -285,16 +285,16 @@ namespace SelsaRen.Clean.Forms
         private void PopulateDependByTypeCombo(Janus.Windows.EditControls.UIComboBox cbx)
         {
             Png16 image = Png16.DEPENDENCY;
-            Janus.Windows.EditControls.UIComboBoxItem item = new Janus.Windows.EditControls.UIComboBoxItem(GetNameByDependType(SelsaRen.Common.DependencyViewer.Shared.DependencyDisplayType.All));
+            Janus.Windows.EditControls.UIComboBoxItem item = new Janus.Windows.EditControls.UIComboBoxItem(GetNameByDependType(SelsaRen.Common.DependencyViewer.Shared.DependencyDisplayType.Children));
             item.Image = Images.Instance[image];
             cbx.Items.Add(item);
-            item = new Janus.Windows.EditControls.UIComboBoxItem(GetNameByDependType(SelsaRen.Common.DependencyViewer.Shared.DependencyDisplayType.DependOn));
+            item = new Janus.Windows.EditControls.UIComboBoxItem(GetNameByDependType(SelsaRen.Common.DependencyViewer.Shared.DependencyDisplayType.Descendants));
             item.Image = Images.Instance[image];
             cbx.Items.Add(item);
-            item = new Janus.Windows.EditControls.UIComboBoxItem(GetNameByDependType(SelsaRen.Common.DependencyViewer.Shared.DependencyDisplayType.Everything));
+            item = new Janus.Windows.EditControls.UIComboBoxItem(GetNameByDependType(SelsaRen.Common.DependencyViewer.Shared.DependencyDisplayType.ParentsAndChildren));
             item.Image = Images.Instance[image];
             cbx.Items.Add(item);
-            item = new Janus.Windows.EditControls.UIComboBoxItem(GetNameByDependType(SelsaRen.Common.DependencyViewer.Shared.DependencyDisplayType.Independent));
+            item = new Janus.Windows.EditControls.UIComboBoxItem(GetNameByDependType(SelsaRen.Common.DependencyViewer.Shared.DependencyDisplayType.ParentsAndDescendants));
             item.Image = Images.Instance[image];
             cbx.Items.Add(item);
         }
@@ -302,16 +302,16 @@ namespace SelsaRen.Clean.Forms
         private void PopulateLayoutCombo(Janus.Windows.EditControls.UIComboBox cbx)
         {
             Png16 image = Png16.GROUP_BY;
-            Janus.Windows.EditControls.UIComboBoxItem item = new Janus.Windows.EditControls.UIComboBoxItem(GetNameByLayoutType(SelsaRen.Common.DependencyViewer.Shared.LayoutType.DownRight));
+            Janus.Windows.EditControls.UIComboBoxItem item = new Janus.Windows.EditControls.UIComboBoxItem(GetNameByLayoutType(SelsaRen.Common.DependencyViewer.Shared.LayoutType.Circular));
             item.Image = Images.Instance[image];
             cbx.Items.Add(item);
-            item = new Janus.Windows.EditControls.UIComboBoxItem(GetNameByLayoutType(SelsaRen.Common.DependencyViewer.Shared.LayoutType.RightDown));
+            item = new Janus.Windows.EditControls.UIComboBoxItem(GetNameByLayoutType(SelsaRen.Common.DependencyViewer.Shared.LayoutType.Flow));
             item.Image = Images.Instance[image];
             cbx.Items.Add(item);
-            item = new Janus.Windows.EditControls.UIComboBoxItem(GetNameByLayoutType(SelsaRen.Common.DependencyViewer.Shared.LayoutType.LeftDown));
+            item = new Janus.Windows.EditControls.UIComboBoxItem(GetNameByLayoutType(SelsaRen.Common.DependencyViewer.Shared.LayoutType.Hierarchical));
             item.Image = Images.Instance[image];
             cbx.Items.Add(item);
-            item = new Janus.Windows.EditControls.UIComboBoxItem(GetNameByLayoutType(SelsaRen.Common.DependencyViewer.Shared.LayoutType.DownLeft));
+            item = new Janus.Windows.EditControls.UIComboBoxItem(GetNameByLayoutType(SelsaRen.Common.DependencyViewer.Shared.LayoutType.Orthogonal));
             item.Image = Images.Instance[image];
             cbx.Items.Add(item);
         }

@@ -5,21 +5,12 @@ using SelsaRen.Clean.Classes.Project;
 using SelsaRen.Clean.Controls.DepViewer;
 using SelsaRen.Clean.Forms;
 using SelsaRen.Common.DependencyViewer;
-using SelsaRen.Common.DependencyViewer.Objects;
 using SelsaRen.Common.DependencyViewer.UI;
 using SelsaRen.Common.Logging;
 using SelsaRen.Common.Scripting;
 using SelsaRen.Common.UI.Forms;
-using SelsaRen.Dependency;
-using SelsaRen.Dependency.DAL;
-using SelsaRen.Diagram.Classes;
-using SelsaRen.Diagram.Common;
-using SelsaRen.Diagram.Common.Dlg;
 
-using Crainiate.Core.Port;
 using Crainiate.Diagramming;
-using Crainiate.Erm4;
-using Crainiate.Erm4.Objects;
 using Crainiate.ERM4;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
@@ -29,7 +20,6 @@ using SelsaRen.Common.Metro;
 using Janus.Windows.EditControls;
 using Janus.Windows.FilterEditor;
 using Janus.Windows.Ribbon;
-using SelsaRen.Diagram.Controls;
 using SelsaRen.Clean.Gui;
 
 namespace SelsaRen.Clean.Forms

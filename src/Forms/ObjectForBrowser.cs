@@ -5,8 +5,8 @@ using SelsaRen.Common.DependencyViewer.UI;
 namespace SelsaRen.Clean.Forms
 {
     /// <summary>
-    /// Row of the dependency viewer's object browser: one item of the graph. Unchecking it hides
-    /// the item in the viewer.
+    /// Row of the dependency viewer's object browser: one item of the graph. Unchecking an item
+    /// that the viewer shows hides it there.
     /// </summary>
     public class ObjectForBrowser
     {
@@ -26,7 +26,7 @@ namespace SelsaRen.Clean.Forms
             get { return m_checked; }
             set
             {
-                if (m_checked && !value && m_viewer != null)
+                if (m_checked && !value && m_item.Actual && m_viewer != null)
                     m_viewer.HideObject(Key);
                 m_checked = value;
             }

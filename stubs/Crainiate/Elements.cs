@@ -1,8 +1,7 @@
 // Stand-in for the Crainiate diagramming library: diagram elements (shapes with a stencil, colours and label; lines between shapes).
 using System.Collections;
 using System.Drawing;
-using Crainiate.Core.Port;
-using Crainiate.Diagramming.Shapes;
+using Crainiate.Diagramming;
 
 namespace Crainiate.ERM4
 {

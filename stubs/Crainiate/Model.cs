@@ -4,9 +4,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using Crainiate.Diagramming;
-using Crainiate.Diagramming.Events;
-using Crainiate.Diagramming.Forms;
-using Crainiate.Erm4;
 
 namespace Crainiate.ERM4
 {

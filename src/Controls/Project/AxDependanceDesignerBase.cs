@@ -1,7 +1,5 @@
 using System.Windows.Forms;
 using Crainiate.Diagramming;
-using Crainiate.Diagramming.Events;
-using Crainiate.Diagramming.Forms;
 
 namespace SelsaRen.Clean.Controls.Project
 {
@@ -18,7 +16,7 @@ namespace SelsaRen.Clean.Controls.Project
         /// Base initialisation runs first so the model is in place before the style and language
         /// are applied.
         /// </summary>
-        public override void ControlInitialize(ViewModel.ProjectViewModel model)
+        public override void ControlInitialize(ProjectViewModel model)
         {
             base.ControlInitialize(model);
 

@@ -114,7 +114,7 @@ namespace SelsaRen.Clean.Controls.ProjectSettings
 
 			UIGroupBox gbx = new UIGroupBox();
 			tlpMain.SetColumnSpan(gbx, 6);
-			gbx.FrameStyle = FrameStyle.None;
+			gbx.FrameStyle = Janus.Windows.EditControls.FrameStyle.None;
 			gbx.Location = new Point(0, 0);
 			gbx.Name = "gbxCheckAll";
 			gbx.Size = new Size(30, 20);

@@ -2,12 +2,12 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using Crainiate.Diagramming.Shapes;
 using Crainiate.ERM4;
+using Crainiate.Diagramming;
 using SelsaRen.Common.DependencyViewer;
 using SelsaRen.Common.DependencyViewer.Shared;
 
-namespace SelsaRen.Dependency
+namespace SelsaRen.Common.DependencyViewer.UI
 {
     internal static class Reachability
     {
@@ -45,7 +45,7 @@ namespace SelsaRen.Dependency
     }
 }
 
-namespace SelsaRen.Dependency.DAL
+namespace SelsaRen.Common.DependencyViewer.UI
 {
     internal static class RootFinder
     {
@@ -70,7 +70,7 @@ namespace SelsaRen.Dependency.DAL
     }
 }
 
-namespace SelsaRen.Diagram.Common
+namespace SelsaRen.Common.DependencyViewer.UI
 {
     internal static class Stencils
     {
@@ -94,7 +94,7 @@ namespace SelsaRen.Diagram.Common
     }
 }
 
-namespace SelsaRen.Diagram.Common.Dlg
+namespace SelsaRen.Common.DependencyViewer.UI
 {
     internal static class ImageFormats
     {
@@ -111,7 +111,7 @@ namespace SelsaRen.Diagram.Common.Dlg
     }
 }
 
-namespace SelsaRen.Diagram.Controls
+namespace SelsaRen.Common.DependencyViewer.UI
 {
     internal static class ViewPort
     {

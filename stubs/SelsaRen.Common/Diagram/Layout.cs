@@ -5,7 +5,7 @@ using System.Drawing;
 using Crainiate.ERM4;
 using SelsaRen.Common.DependencyViewer.Shared;
 
-namespace SelsaRen.Diagram.Classes
+namespace SelsaRen.Common.DependencyViewer.UI
 {
     internal static class GraphLayout
     {
@@ -56,19 +56,28 @@ namespace SelsaRen.Diagram.Classes
             }
         }
 
-        // Evenly on a circle whose neighbours are a shape width plus a gap apart.
+        // Evenly on a circle whose neighbours are a shape width plus a gap apart; when that circle
+        // would be large, on concentric circles, each as full as its size allows.
         static void Circle(PointF[] c, float w)
         {
-            int n = c.Length;
-            double r = n < 2 ? 0 : (w + Gap) / (2 * Math.Sin(Math.PI / n));
-            for (int i = 0; i < n; i++)
+            int n = c.Length, placed = 0;
+            float step = w + Gap;
+            double r = n < 2 ? 0 : Math.Min(step / (2 * Math.Sin(Math.PI / n)), 2 * step);
+            while (placed < n)
             {
-                double a = 2 * Math.PI * i / n - Math.PI / 2;
-                c[i] = new PointF((float)(r * Math.Cos(a)), (float)(r * Math.Sin(a)));
+                int count = r == 0 ? 1 : Math.Min(n - placed, (int)(2 * Math.PI * r / step));
+                for (int i = 0; i < count; i++)
+                {
+                    double a = 2 * Math.PI * i / count - Math.PI / 2;
+                    c[placed + i] = new PointF((float)(r * Math.Cos(a)), (float)(r * Math.Sin(a)));
+                }
+                placed += count;
+                r += step;
             }
         }
 
-        // Force-directed (Fruchterman-Reingold): all shapes repel, joined shapes attract.
+        // Force-directed (Fruchterman-Reingold): all shapes repel, joined shapes attract, a weak pull
+        // to the middle keeps loose shapes near.
         static void Force(PointF[] c, List<int[]> edges, float k)
         {
             int n = c.Length;
@@ -96,6 +105,8 @@ namespace SelsaRen.Diagram.Classes
                 }
                 for (int i = 0; i < n; i++)
                 {
+                    float g = (float)Math.Sqrt(c[i].X * c[i].X + c[i].Y * c[i].Y) / k * 0.1f;
+                    d[i].X -= c[i].X * g; d[i].Y -= c[i].Y * g;
                     float len = (float)Math.Sqrt(d[i].X * d[i].X + d[i].Y * d[i].Y);
                     if (len > 0)
                     {
@@ -107,30 +118,59 @@ namespace SelsaRen.Diagram.Classes
             }
         }
 
-        // Rows by depth (longest path from the shapes without parents); each row is ordered by
-        // the mean position of its parents and centred.
+        // Rows by depth (steps from the shapes without parents; a cycle without such a shape starts
+        // at its first shape); each row is ordered by the mean position of its parents, centred and
+        // wrapped when it is long.
         static void Layers(PointF[] c, List<Shape> shapes, List<int[]> edges, float h)
         {
             int n = c.Length;
             int[] level = new int[n];
-            for (int pass = 0; pass < n; pass++)
+            bool[] hasParent = new bool[n];
+            List<int>[] children = new List<int>[n];
+            for (int i = 0; i < n; i++)
             {
-                bool changed = false;
-                foreach (int[] e in edges)
+                level[i] = -1;
+                children[i] = new List<int>();
+            }
+            foreach (int[] e in edges)
+            {
+                children[e[0]].Add(e[1]);
+                hasParent[e[1]] = true;
+            }
+            Queue<int> queue = new Queue<int>();
+            for (int i = 0; i < n; i++)
+            {
+                if (!hasParent[i])
                 {
-                    if (level[e[1]] < level[e[0]] + 1 && level[e[0]] + 1 < n)
+                    level[i] = 0;
+                    queue.Enqueue(i);
+                }
+            }
+            int depth = 0;
+            for (int start = 0; start < n; start++)
+            {
+                if (level[start] < 0)
+                {
+                    level[start] = 0;
+                    queue.Enqueue(start);
+                }
+                while (queue.Count > 0)
+                {
+                    int i = queue.Dequeue();
+                    depth = Math.Max(depth, level[i]);
+                    foreach (int child in children[i])
                     {
-                        level[e[1]] = level[e[0]] + 1;
-                        changed = true;
+                        if (level[child] < 0)
+                        {
+                            level[child] = level[i] + 1;
+                            queue.Enqueue(child);
+                        }
                     }
                 }
-                if (!changed)
-                    break;
             }
 
-            int depth = 0;
-            foreach (int l in level)
-                depth = Math.Max(depth, l);
+            int perRow = Math.Max(8, 2 * (int)Math.Ceiling(Math.Sqrt(n)));
+            float y = 0;
             for (int l = 0; l <= depth; l++)
             {
                 List<int> row = new List<int>();
@@ -154,15 +194,21 @@ namespace SelsaRen.Diagram.Classes
                 }
                 row.Sort((a, b) => order[a] != order[b] ? order[a].CompareTo(order[b]) : a.CompareTo(b));
 
-                float width = -Gap;
-                foreach (int i in row)
-                    width += shapes[i].Bounds.Width + Gap;
-                float x = -width / 2;
-                foreach (int i in row)
+                for (int first = 0; first < row.Count; first += perRow)
                 {
-                    c[i] = new PointF(x + shapes[i].Bounds.Width / 2, l * (h + 2 * Gap));
-                    x += shapes[i].Bounds.Width + Gap;
+                    List<int> part = row.GetRange(first, Math.Min(perRow, row.Count - first));
+                    float width = -Gap;
+                    foreach (int i in part)
+                        width += shapes[i].Bounds.Width + Gap;
+                    float x = -width / 2;
+                    foreach (int i in part)
+                    {
+                        c[i] = new PointF(x + shapes[i].Bounds.Width / 2, y);
+                        x += shapes[i].Bounds.Width + Gap;
+                    }
+                    y += h + Gap;
                 }
+                y += Gap;
             }
         }
     }

@@ -3,7 +3,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Crainiate.ERM4;
-using SelsaRen.Diagram.Controls;
+using SelsaRen.Common.DependencyViewer.UI;
 
 namespace SelsaRen.Common.DependencyViewer
 {

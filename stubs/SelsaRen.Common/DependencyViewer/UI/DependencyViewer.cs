@@ -3,17 +3,9 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Crainiate.Diagramming.Events;
+using Crainiate.Diagramming;
 using Crainiate.ERM4;
-using SelsaRen.Common.DependencyViewer.Classes;
-using SelsaRen.Common.DependencyViewer.Objects;
 using SelsaRen.Common.DependencyViewer.Shared;
-using SelsaRen.Dependency;
-using SelsaRen.Dependency.DAL;
-using SelsaRen.Diagram.Classes;
-using SelsaRen.Diagram.Common;
-using SelsaRen.Diagram.Common.Dlg;
-using SelsaRen.Diagram.Controls;
 
 namespace SelsaRen.Common.DependencyViewer.UI
 {
@@ -34,7 +26,7 @@ namespace SelsaRen.Common.DependencyViewer.UI
         }
 
         readonly Model m_model = new Model();
-        readonly Dictionary<string, SchemaItem> m_shown = new Dictionary<string, SchemaItem>();
+        readonly Dictionary<string, SchemaItem> m_shown = new Dictionary<string, SchemaItem>(StringComparer.OrdinalIgnoreCase);
         readonly HashSet<string> m_hidden = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
         readonly Stack<ViewState> m_back = new Stack<ViewState>();
         readonly Stack<ViewState> m_forward = new Stack<ViewState>();
@@ -42,9 +34,11 @@ namespace SelsaRen.Common.DependencyViewer.UI
         ViewState m_view = new ViewState(null, DependencyDisplayType.ParentsAndDescendants);
         LayoutType m_layout = LayoutType.Circular;
         string[] m_filters = TypeCodes.Codes;
-        ItemStencil[] m_stencils;
-        Color[] m_colors;
-        Color[] m_textColors;
+        static readonly Graphics s_measure = Graphics.FromImage(new Bitmap(1, 1));
+        static readonly int s_typeCount = Enum.GetValues(typeof(ItemType)).Length;
+        readonly ItemStencil[] m_stencils = new ItemStencil[s_typeCount];
+        readonly Color[] m_colors = new Color[s_typeCount];
+        readonly Color[] m_textColors = new Color[s_typeCount];
         int m_updating;
         bool m_dirty;
 
@@ -163,13 +157,19 @@ namespace SelsaRen.Common.DependencyViewer.UI
             get { return m_forward.Count > 0; }
         }
 
-        // Shape, fill colour and text colour per object kind, indexed by (int)ItemType.
-        public void SetShapeOptions(ItemStencil[] shapes, Color[] colors, Color[] textColors)
+        // Shape, fill colour and text colour of one object kind; drawn shapes of that kind change in place.
+        public void SetItemStyle(ItemType type, ItemStencil stencil, Color color, Color textColor)
         {
-            m_stencils = shapes;
-            m_colors = colors;
-            m_textColors = textColors;
-            Rebuild();
+            m_stencils[(int)type] = stencil;
+            m_colors[(int)type] = color;
+            m_textColors[(int)type] = textColor;
+            m_model.Suspend();
+            foreach (KeyValuePair<string, SchemaItem> pair in m_shown)
+            {
+                if (TypeCodes.GetItemType(pair.Value.ObjectType) == (int)type)
+                    Style((Shape)m_model.Shapes[pair.Key], (int)type);
+            }
+            m_model.Resume(true);
         }
 
         // Shows the whole collection.
@@ -320,37 +320,29 @@ namespace SelsaRen.Common.DependencyViewer.UI
 
                 List<Shape> shapes = new List<Shape>();
                 Dictionary<string, int> index = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
-                using (Bitmap bmp = new Bitmap(1, 1))
-                using (Graphics g = Graphics.FromImage(bmp))
+                foreach (SchemaItem item in m_items)
                 {
-                    foreach (SchemaItem item in m_items)
-                    {
-                        if (index.ContainsKey(item.Key) || !IsDrawn(item, reachable))
-                            continue;
-                        if (ItemDisplaying != null)
-                            ItemDisplaying(this, new ItemDisplayingEventArgs(item));
+                    if (index.ContainsKey(item.Key) || !IsDrawn(item, reachable))
+                        continue;
+                    if (ItemDisplaying != null)
+                        ItemDisplaying(this, new ItemDisplayingEventArgs(item));
 
-                        ItemSetValueEventArgs label = new ItemSetValueEventArgs(item, item.Object);
-                        if (ItemSetLabel != null)
-                            ItemSetLabel(this, label);
-                        ItemSetValueEventArgs tip = new ItemSetValueEventArgs(item, item.Key);
-                        if (ItemSetTooltip != null)
-                            ItemSetTooltip(this, tip);
+                    ItemSetValueEventArgs label = new ItemSetValueEventArgs(item, item.Object);
+                    if (ItemSetLabel != null)
+                        ItemSetLabel(this, label);
+                    ItemSetValueEventArgs tip = new ItemSetValueEventArgs(item, item.Key);
+                    if (ItemSetTooltip != null)
+                        ItemSetTooltip(this, tip);
 
-                        int type = TypeCodes.GetItemType(item.ObjectType);
-                        Shape shape = new Shape();
-                        shape.Label = label.Value;
-                        shape.Tooltip = tip.Value;
-                        shape.Stencil = Stencils.ToStencil(Pick(m_stencils, type, ItemStencil.Rectangle));
-                        shape.BackColor = Pick(m_colors, type, Color.Gainsboro);
-                        shape.ForeColor = Pick(m_textColors, type, Color.Black);
-                        shape.Bounds = new RectangleF(PointF.Empty, Stencils.GetSize(shape.Stencil, g.MeasureString(shape.Label, Font)));
+                    Shape shape = new Shape();
+                    shape.Label = label.Value;
+                    shape.Tooltip = tip.Value;
+                    Style(shape, TypeCodes.GetItemType(item.ObjectType));
 
-                        index[item.Key] = shapes.Count;
-                        shapes.Add(shape);
-                        m_shown[item.Key] = item;
-                        m_model.Shapes.Add(item.Key, shape);
-                    }
+                    index[item.Key] = shapes.Count;
+                    shapes.Add(shape);
+                    m_shown[item.Key] = item;
+                    m_model.Shapes.Add(item.Key, shape);
                 }
 
                 List<int[]> edges = new List<int[]>();
@@ -384,6 +376,17 @@ namespace SelsaRen.Common.DependencyViewer.UI
             line.Label = ShowDependencyLineText ? type.ToString() : null;
             m_model.Lines.Add(key, line);
             edges.Add(new[] { index[parent.Key], index[child.Key] });
+        }
+
+        // Stencil, colours and size (around the same centre) of the object kind's options.
+        void Style(Shape shape, int type)
+        {
+            shape.Stencil = Stencils.ToStencil(Pick(m_stencils, type, ItemStencil.Rectangle));
+            shape.BackColor = Pick(m_colors, type, Color.Gainsboro);
+            shape.ForeColor = Pick(m_textColors, type, Color.Black);
+            RectangleF r = shape.Bounds;
+            SizeF size = Stencils.GetSize(shape.Stencil, s_measure.MeasureString(shape.Label, Font));
+            shape.Bounds = new RectangleF(r.X + (r.Width - size.Width) / 2, r.Y + (r.Height - size.Height) / 2, size.Width, size.Height);
         }
 
         static T Pick<T>(T[] values, int type, T fallback)

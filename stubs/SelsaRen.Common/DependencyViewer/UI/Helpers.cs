@@ -2,7 +2,7 @@
 using System;
 using SelsaRen.Common.DependencyViewer.Shared;
 
-namespace SelsaRen.Common.DependencyViewer.Objects
+namespace SelsaRen.Common.DependencyViewer.UI
 {
     // Parser type codes: the first code of each entry is the one the object filter uses,
     // the others are the parser's other spellings; after the colon the ItemType for shape options.
@@ -58,7 +58,7 @@ namespace SelsaRen.Common.DependencyViewer.Objects
     }
 }
 
-namespace SelsaRen.Common.DependencyViewer.Classes
+namespace SelsaRen.Common.DependencyViewer.UI
 {
     // What the viewer shows: the main objects (null for all) and how far from them.
     internal class ViewState

@@ -1,4 +1,4 @@
-// Stand-in for the maker's UI library (used by the product under this name): a small info icon that shows a tip with header, body and footer on hover.
+// Info icon of the options pages and the drop wizard: shows a tip with header, body and footer on hover.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
