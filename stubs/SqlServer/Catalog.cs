@@ -13,6 +13,8 @@ namespace SqlServerStandIn
         public int Id, ParentId;
         public string Schema, Name, Type, Definition, BaseName;
         public SchemaObjectName Parent;
+        public List<SchemaObjectName> ForeignKeys = new List<SchemaObjectName>();
+        public List<int> ForeignKeyIds = new List<int>();
     }
 
     class DbColumn
@@ -60,6 +62,8 @@ namespace SqlServerStandIn
                     DbObject parent = db.Find(o.Parent);
                     o.ParentId = parent == null ? 0 : parent.Id;
                 }
+                foreach (DbObject o in db.Objects)
+                    o.ForeignKeyIds = o.ForeignKeys.Select(db.Find).Where(t => t != null).Select(t => t.Id).Distinct().ToList();
                 list.Add(db);
             }
             return list;
@@ -90,6 +94,8 @@ namespace SqlServerStandIn
             {
                 case CreateTableStatement t:
                     DbObject table = AddObject(t.SchemaObjectName, "U", null);
+                    table.ForeignKeys.AddRange(t.Definition.TableConstraints.Concat(t.Definition.ColumnDefinitions.SelectMany(c => c.Constraints))
+                        .OfType<ForeignKeyConstraintDefinition>().Select(fk => fk.ReferenceTableName));
                     foreach (ColumnDefinition c in t.Definition.ColumnDefinitions)
                     {
                         DbColumn col = AddColumn(table, c.ColumnIdentifier.Value, TypeName(c.DataType));
@@ -155,6 +161,11 @@ namespace SqlServerStandIn
                         if (role != null && member != null)
                             RoleMembers.Add(new object[] { role.Value, member.Value });
                     }
+                    break;
+                case AlterTableAddTableElementStatement at:
+                    DbObject altered = Find(at.SchemaObjectName);
+                    if (altered != null)
+                        altered.ForeignKeys.AddRange(at.Definition.TableConstraints.OfType<ForeignKeyConstraintDefinition>().Select(fk => fk.ReferenceTableName));
                     break;
                 case CreateSchemaStatement s:
                     AddSchema(s.Name.Value);

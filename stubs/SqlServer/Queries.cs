@@ -59,6 +59,8 @@ namespace SqlServerStandIn
                 (s, db) => new Result("role_name:n", "member_name:n").Add(db.RoleMembers) },
             { "SELECT s.schema_id, s.name FROM sys.schemas s",
                 (s, db) => new Result("schema_id:i", "name:n").Add(db.Schemas.Select((n, i) => new object[] { i + 1, n })) },
+            { "SELECT fk.parent_object_id, fk.referenced_object_id FROM sys.foreign_keys fk",
+                (s, db) => new Result("parent_object_id:i", "referenced_object_id:i").Add(db.Objects.SelectMany(o => o.ForeignKeyIds.Select(id => new object[] { o.Id, id }))) },
             { "SELECT sn.object_id, sn.base_object_name FROM sys.synonyms sn",
                 (s, db) => new Result("object_id:i", "base_object_name:n").Add(db.Objects.Where(o => o.Type == "SN").Select(o => new object[] { o.Id, o.BaseName })) },
             { "SELECT @@SERVERNAME AS server_name, DB_NAME() AS database_name, d.compatibility_level, d.collation_name FROM sys.databases d WHERE d.name = DB_NAME()",

@@ -107,13 +107,13 @@ namespace SelsaRen.Clean.Classes.Engine
             }
             catch (SelsaRen.Common.Scripting.NotEnoughRightsException ee)
             {
-                progressInfo.ReportError(@"Error", ee.Message);
+                if (progressInfo != null) progressInfo.ReportError(@"Error", ee.Message); else CleanCommon.ShowWarningSupportConsole(ee.Message);
                 Logger.Info("Analysis finished with error");
                 Logger.Exception(ee);
             }
             catch (System.Data.SqlClient.SqlException se)
             {
-                progressInfo.ReportError(@"Error", se.Message);
+                if (progressInfo != null) progressInfo.ReportError(@"Error", se.Message); else CleanCommon.ShowWarningSupportConsole(se.Message);
                 Logger.Info("Analysis finished with error");
                 Logger.Exception(se);
             }
@@ -346,8 +346,8 @@ namespace SelsaRen.Clean.Classes.Engine
                     DbInfo.UpdateSchemaItemCollection(schemaDependecy, project.DatabaseInfo, onlyChecked);
 
                     Logger.Info("Finished calculating visual dependecy");
-                    DependencyViewerForm.ShowDependencyViewer(MainForm.CleanMainForm, project.Session, t.ToArray(), schemaDependecy,
-                        project.ProjectName, MainForm.CleanMainForm.ProductName, MainForm.CleanMainForm.Icon);
+                    SelsaRen.Clean.Forms.DependencyViewerForm.ShowDependencyViewer(MainForm.CleanMainForm, project, schemaDependecy, t.ToArray(),
+                        name == null);
                 }
                 else
                     MetroMessage.Warning(GuiStrings.NoObjectsSelected, MessageBoxButtons.OK);

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using SelsaRen.Clean.Forms;
-using SelsaRen.Clean.Forms.DropGenerationWizard;
 using SelsaRen.Clean.Properties;
 using SelsaRen.Common.UI;
 using SelsaRen.Common.UI.Forms;

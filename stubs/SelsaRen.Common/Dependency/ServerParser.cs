@@ -87,9 +87,20 @@ namespace SelsaRen.Common.Dependency
                     AddDependency(po, src, table, DependencyType.Schema);
             }
 
+            // An object in a user schema depends on it (a schema cannot be dropped while it holds objects).
+            SqlObject schema = obj.Owner.Length == 0 ? null : all.Find(o => o.ObjectClass == SqlObjClass.Schema && !o.IsSystemObject && string.Equals(o.Name, obj.Owner, StringComparison.OrdinalIgnoreCase));
+            if (schema != null)
+                AddDependency(po, src, schema, DependencyType.Schema);
+
             SqlTable tbl = obj as SqlTable;
             if (tbl != null)
             {
+                foreach (int id in tbl.ForeignKeys)
+                {
+                    SqlObject referenced = all.Find(o => o.Id == id && o is SqlTable);
+                    if (referenced != null && referenced != obj)
+                        AddDependency(po, src, referenced, DependencyType.ConstraintRelation);
+                }
                 foreach (SqlColumn col in tbl.Columns)
                 {
                     SqlObject type = Lookup(src, string.Empty, col.TypeName, new[] { SqlObjClass.UDT }, obj.Owner);

@@ -40,6 +40,7 @@ namespace SelsaRen.Common.Scripting
         const string QPrincipals = "SELECT p.principal_id, p.name, p.type, p.is_fixed_role FROM sys.database_principals p";
         const string QRoleMembers = "SELECT r.name AS role_name, m.name AS member_name FROM sys.database_role_members rm JOIN sys.database_principals r ON r.principal_id = rm.role_principal_id JOIN sys.database_principals m ON m.principal_id = rm.member_principal_id";
         const string QSchemas = "SELECT s.schema_id, s.name FROM sys.schemas s";
+        const string QForeignKeys = "SELECT fk.parent_object_id, fk.referenced_object_id FROM sys.foreign_keys fk";
         const string QSynonyms = "SELECT sn.object_id, sn.base_object_name FROM sys.synonyms sn";
         const string QDescription = "SELECT @@SERVERNAME AS server_name, DB_NAME() AS database_name, d.compatibility_level, d.collation_name FROM sys.databases d WHERE d.name = DB_NAME()";
 
@@ -207,6 +208,7 @@ namespace SelsaRen.Common.Scripting
                         synonyms[Int(r["object_id"])] = Str(r["base_object_name"]);
 
                 Dictionary<int, ColumnsCollection> columns = new Dictionary<int, ColumnsCollection>();
+                Dictionary<int, SqlTable> tables = new Dictionary<int, SqlTable>();
                 foreach (DataRow r in Query(QObjects).Rows)
                 {
                     int id = Int(r["object_id"]);
@@ -219,6 +221,7 @@ namespace SelsaRen.Common.Scripting
                         case "U":
                             SqlTable table = new SqlTable(this, id, schema, name);
                             columns[id] = table.Columns;
+                            tables[id] = table;
                             obj = table;
                             break;
                         case "V":
@@ -251,6 +254,16 @@ namespace SelsaRen.Common.Scripting
                     }
                     if (obj != null && Wanted(obj.ObjectClass, only))
                         AddTo(read, obj);
+                }
+
+                if (Wanted(SqlObjClass.Table, only))
+                {
+                    foreach (DataRow r in Query(QForeignKeys).Rows)
+                    {
+                        SqlTable table;
+                        if (tables.TryGetValue(Int(r["parent_object_id"]), out table))
+                            table.ForeignKeys.Add(Int(r["referenced_object_id"]));
+                    }
                 }
 
                 if (Wanted(SqlObjClass.Table, only) || Wanted(SqlObjClass.View, only))

@@ -193,6 +193,9 @@ namespace SelsaRen.Common.Scripting
     {
         readonly ColumnsCollection m_columns = new ColumnsCollection();
 
+        // Ids of the tables this table's foreign keys reference.
+        internal readonly List<int> ForeignKeys = new List<int>();
+
         internal SqlTable(Scripting owner, int id, string schema, string name)
             : base(owner, SqlObjClass.Table, id, schema, name, false)
         {
