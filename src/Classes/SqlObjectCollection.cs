@@ -167,7 +167,7 @@ namespace SelsaRen.Clean.Classes
 			// is false.
 			DigitalFilterValue valSelected = (DigitalFilterValue)filter.FilterVal;
 
-			// With the filter off, everything is visible. None shows only zero values, and
+			// With the filter off, everything is visible. Zero shows only zero values, and
 			// GreaterZero shows only positive values.
 			if (filter.UseFilter == false ||
 					(valSelected == DigitalFilterValue.Zero && val == 0) ||
