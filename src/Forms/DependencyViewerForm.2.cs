@@ -181,7 +181,7 @@ namespace SelsaRen.Clean.Forms
                         }
                     }
 
-                    if (schemaItem.Schema.Length > 0)
+                    if (schemaItem.Schema.Length > 0 && schemaItem.Schema != "*")
                     {
                         ownerPart = schemaItem.Schema + ".";
                     }

@@ -812,7 +812,7 @@ namespace SelsaRen.Clean.Forms
             // 
             // cmbScale1.ComboBox
             // 
-            this.cmbScale1.ComboBox.ComboStyle = Janus.Windows.EditControls.ComboStyle.DropDownList;
+            this.cmbScale1.ComboBox.ComboStyle = Janus.Windows.EditControls.ComboStyle.Combo;
             this.cmbScale1.ComboBox.DropListFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cmbScale1.ComboBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cmbScale1.ComboBox.Location = new System.Drawing.Point(241, 31);

@@ -485,16 +485,25 @@ namespace Janus.Windows.Ribbon
             m_header.Dock = System.Windows.Forms.DockStyle.Top;
             m_body.Dock = System.Windows.Forms.DockStyle.Fill;
             m_body.WrapContents = false;
+            // Groups that do not fit are reached by scrolling.
+            m_body.AutoScroll = true;
             m_body.Padding = new Padding(2);
-            m_body.Resize += delegate
+            m_body.Layout += delegate
             {
+                int width = m_body.Padding.Horizontal;
                 foreach (Control panel in m_body.Controls)
                 {
-                    panel.Height = m_body.ClientSize.Height - m_body.Padding.Vertical;
+                    width += panel.Width + panel.Margin.Horizontal;
+                }
+                int height = m_body.Height - m_body.Padding.Vertical - (width > m_body.Width ? SystemInformation.HorizontalScrollBarHeight : 0);
+                foreach (Control panel in m_body.Controls)
+                {
+                    if (panel.Height != height) panel.Height = height;
                 }
             };
             Controls.Add(m_body);
             Controls.Add(m_header);
+            Dock = System.Windows.Forms.DockStyle.Top;
         }
 
         public RibbonCollection<RibbonTab> Tabs { get; private set; }

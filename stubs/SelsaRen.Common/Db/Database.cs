@@ -29,6 +29,7 @@ namespace SelsaRen.Common.Db
         public Database(CurrentSession session)
         {
             m_info.Clone(session);
+            m_connection.ConnectionString = m_info.ConnectionString;
         }
 
         public CurrentSession DatabaseInfo
