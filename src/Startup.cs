@@ -305,7 +305,10 @@ namespace SelsaRen.Clean
 				// The GUI gets no command-line parameters, so a project file argument is not
 				// handled as batch input here.
 				ConsoleHelper.CommandLineParams = new string[0];
-				Application.Run(new MainForm());
+				MainForm mainForm = new MainForm();
+				if (arguments.Length == 1)
+					mainForm.Shown += delegate { mainForm.OpenProject(arguments[0]); };
+				Application.Run(mainForm);
 			}
 			else // Console mode
 			{

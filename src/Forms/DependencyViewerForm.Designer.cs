@@ -583,7 +583,7 @@ namespace SelsaRen.Clean.Forms
             this.gexObjects.SelectedFormatStyle.ForeColor = System.Drawing.Color.FromArgb(38, 38, 38);
             this.gexObjects.SelectedInactiveFormatStyle.BackColor = System.Drawing.Color.FromArgb(223, 223, 223);
             this.gexObjects.SelectedInactiveFormatStyle.ForeColor = System.Drawing.Color.FromArgb(38, 38, 38);
-            this.gexObjects.SelectionMode = Janus.Windows.GridEX.SelectionMode.SinglePosition;
+            this.gexObjects.SelectionMode = Janus.Windows.GridEX.SelectionMode.MultipleSelection;
             this.gexObjects.Size = new System.Drawing.Size(318, 182);
             this.gexObjects.TabIndex = 0;
             this.gexObjects.TabKeyBehavior = Janus.Windows.GridEX.TabKeyBehavior.NextControl;
@@ -1167,7 +1167,7 @@ namespace SelsaRen.Clean.Forms
             // 
             // GroupRows1
             // 
-            this.GroupRows1.Checked = Janus.Windows.UI.InheritableBoolean.True;
+            this.GroupRows1.Checked = Janus.Windows.UI.InheritableBoolean.False;
             this.GroupRows1.Key = "GroupRows";
             this.GroupRows1.Name = "GroupRows1";
             // 

@@ -31,9 +31,9 @@ namespace SelsaRen.Clean.Forms
         {
             m_project = project;
             Text = "Drop script";
-            ClientSize = new Size(640, 440);
+            // The page keeps its designed size: docked, Mono's table layout widens its columns past the form.
+            ClientSize = new Size(usrOutput.Width, usrOutput.Height + usrBottomBar.Height);
 
-            usrOutput.Dock = DockStyle.Fill;
             usrOutput.ChangeButtonText += UpdateButtonText;
             Controls.Add(usrOutput);
             usrOutput.BringToFront();

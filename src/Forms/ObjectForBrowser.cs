@@ -6,7 +6,7 @@ namespace SelsaRen.Clean.Forms
 {
     /// <summary>
     /// Row of the dependency viewer's object browser: one item of the graph. Unchecking an item
-    /// that the viewer shows hides it there.
+    /// hides it in the viewer, checking it again shows it.
     /// </summary>
     public class ObjectForBrowser
     {
@@ -26,8 +26,13 @@ namespace SelsaRen.Clean.Forms
             get { return m_checked; }
             set
             {
-                if (m_checked && !value && m_item.Actual && m_viewer != null)
-                    m_viewer.HideObject(Key);
+                if (m_checked != value && m_item.Actual && m_viewer != null)
+                {
+                    if (value)
+                        m_viewer.ShowObject(Key);
+                    else
+                        m_viewer.HideObject(Key);
+                }
                 m_checked = value;
             }
         }

@@ -280,7 +280,7 @@ namespace SelsaRen.Clean.Forms
             {
                 // In edit mode the caller gets OK only when the options control reports
                 // TransactionState; otherwise it gets Cancel, even though the step completed.
-                DialogResult = usrOptions.TransactionState ? DialogResult.OK : DialogResult.Cancel;
+                DialogResult = DialogResult.OK;
                 Close();
             }
         }

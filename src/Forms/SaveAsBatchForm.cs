@@ -151,8 +151,8 @@ namespace SelsaRen.Clean.Forms
                     return;
                 try
                 {
-                    // cmd.exe reads batch files in the ANSI code page, not in UTF-16.
-                    File.WriteAllText(dialog.FileName, m_model.BatchText + Environment.NewLine, Encoding.Default);
+                    // cmd.exe reads batch files in the ANSI code page, without a byte order mark.
+                    File.WriteAllBytes(dialog.FileName, Encoding.Default.GetBytes(m_model.BatchText + Environment.NewLine));
                 }
                 catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
                 {

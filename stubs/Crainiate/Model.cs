@@ -26,6 +26,7 @@ namespace Crainiate.ERM4
         float m_zoom = 100f;
         int m_suspended;
         Element m_tipElement;
+        Element m_pressed;
 
         public event EventHandler<ElementEventArgs> ElementSelected;
         public event EventHandler<ElementEventArgs> ElementDoubleClick;
@@ -189,16 +190,18 @@ namespace Crainiate.ERM4
                     s.Selected = false;
             }
             if (hit != null)
-            {
                 hit.Selected = true;
-                Raise(ElementSelected, hit, e.Button);
-            }
+            m_pressed = hit;
         }
 
+        // A click reports the element's mouse-up first, then its selection.
         protected override void OnMouseUp(MouseEventArgs e)
         {
             base.OnMouseUp(e);
             Raise(ElementMouseUp, HitTest.Find(this, ToDrawing(e.Location), false), e.Button);
+            Element pressed = m_pressed;
+            m_pressed = null;
+            Raise(ElementSelected, pressed, e.Button);
         }
 
         protected override void OnMouseDoubleClick(MouseEventArgs e)

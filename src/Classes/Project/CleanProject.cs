@@ -32,6 +32,7 @@ namespace SelsaRen.Clean.Classes.Project
         private const string OBJECT_TYPES_XML = "ObjectTypes";
         private const string VIEW_FILTER_XML = "ViewFilter";
         private const string OPTIONS_XML = "Options";
+        private const string SELECTION_XML = "Selection";
 
         private static readonly string[] s_optionValues =
         {
@@ -263,9 +264,17 @@ namespace SelsaRen.Clean.Classes.Project
 
         public void SetSession(AxConnectToDB connectControl)
         {
-            m_session.Clone(new CurrentSession(connectControl));
+            // Confirming the same login again (a password that is not stored typed anew) is no
+            // change to the project file.
+            CurrentSession session = new CurrentSession(connectControl);
+            bool changed = session.ServerName != m_session.ServerName || session.DatabaseName != m_session.DatabaseName
+                || session.Login != m_session.Login || session.TrustedConnection != m_session.TrustedConnection
+                || session.StoreEncryptedPassword != m_session.StoreEncryptedPassword
+                || (session.StoreEncryptedPassword && session.Password != m_session.Password);
+            m_session.Clone(session);
             Database = null;
-            IsDirty = true;
+            if (changed)
+                IsDirty = true;
             OnPropertyChanged("Session");
         }
 
@@ -373,6 +382,8 @@ namespace SelsaRen.Clean.Classes.Project
                 CreateNewProject();
                 XmlElement root = doc.DocumentElement;
                 ReadPart(root, LoadingPart.All);
+                foreach (XmlElement item in root.SelectNodes(SELECTION_XML + "/Object"))
+                    m_selection[item.GetAttribute("Key")] = item.GetAttribute("Checked") == bool.TrueString;
                 RunNowMode = root.GetAttribute("RunNow") == bool.TrueString;
                 if (root.HasAttribute("LastProcessed"))
                     LastProcessedDate = DateTime.Parse(root.GetAttribute("LastProcessed"), CultureInfo.InvariantCulture);
@@ -441,6 +452,18 @@ namespace SelsaRen.Clean.Classes.Project
             root.SetAttribute("RunNow", RunNowMode.ToString());
             root.SetAttribute("LastProcessed", LastProcessedDate.ToString("s", CultureInfo.InvariantCulture));
             WritePart(root, LoadingPart.All);
+            // The check state of the analysed objects (or the one read with the file, before an
+            // analysis) goes with the project, for RestoreSelection after the next analysis.
+            Dictionary<string, bool> selection = new Dictionary<string, bool>(m_selection);
+            foreach (SqlObject obj in ObjectCollectionsAllItems)
+                selection[SelectionKey(obj)] = obj.Checked;
+            XmlElement objects = XmlValues.Add(root, SELECTION_XML);
+            foreach (KeyValuePair<string, bool> pair in selection)
+            {
+                XmlElement item = XmlValues.Add(objects, "Object");
+                item.SetAttribute("Key", pair.Key);
+                item.SetAttribute("Checked", pair.Value.ToString());
+            }
             doc.Save(fileName);
 
             FileName = fileName;

@@ -29,7 +29,7 @@ namespace SelsaRen.Clean.Classes.ViewModel
         /// </summary>
         private static readonly string EXTERNAL_DATABASES = "/external_databases:{0}";
         private static readonly string FILE_DIR = "/file_dir:{0}";
-        private static readonly string LOGIN = "/login:{0} ";
+        private static readonly string LOGIN = "/user:{0} ";
         private static readonly string PASSWORD = "/password:{0} ";
         private static readonly string OUTPUT_NAME = "/output_name:{0} ";
         private static readonly string OUTPUT_FORMAT = "/output_format:{0} ";

@@ -279,7 +279,7 @@ namespace SelsaRen.Clean.Controls.Project
 
         public void Check_CheckSelected(bool value)
         {
-            CheckSelected(value);
+            uiMainGridContextMenu_CommandClick(this, new CommandEventArgs(value ? cmdCheckSelected : cmdUncheckSelected));
         }
 
         private void CheckSelected(bool value)

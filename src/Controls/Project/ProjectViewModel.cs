@@ -326,7 +326,9 @@ namespace SelsaRen.Clean.Controls.Project
             if (depth == MAX_TREE_DEPTH)
                 return;
 
+            // The direct references come first, so an object is shown at its nearest level.
             References references = parents ? obj.RefsTo : obj.RefsFrom;
+            List<TreeNode> nodes = new List<TreeNode>();
             foreach (Reference reference in references.DbRefs)
             {
                 SqlObject dbo = reference.Dbo;
@@ -336,8 +338,10 @@ namespace SelsaRen.Clean.Controls.Project
                 TreeNode node = NewNode(text, Images.Instance.IndexOf(SqlObjectUtil.GetObjectTypeImage(dbo.SqlObjectType)));
                 node.Tag = dbo;
                 parent.Nodes.Add(node);
-                AddTreeNodes(node, dbo, parents, added, depth + 1);
+                nodes.Add(node);
             }
+            foreach (TreeNode node in nodes)
+                AddTreeNodes(node, (SqlObject)node.Tag, parents, added, depth + 1);
 
             if (!parents)
             {

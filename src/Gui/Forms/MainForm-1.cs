@@ -802,7 +802,6 @@ namespace SelsaRen.Clean.Gui.Forms
                 }
                 project.OpenProjectFromFile(fileName);
                 project.SetRecentProjects(CleanCommon.RootOptions.RecentFiles);
-                CleanCommon.RootOptions.StartupAction = StartupActionType.None;
                 CleanCommon.RootOptions.SynchronizeRecentList(project.RecentProjects);
                 CleanCommon.SaveOptions();
                 // Only a project that has never been saved starts dirty. One opened from disk is

@@ -704,7 +704,8 @@ namespace Janus.Windows.GridEX
                 if (r.RowType != RowType.Record || r.m_table != col.m_table)
                     continue;
                 GridEXCell cell = r.Cells[col];
-                Geo geo = Layout(r, col, index, new Rectangle(0, 0, 10000, m_view.RowTemplate.Height));
+                // A check box is centred in its cell, so it is measured in a cell of no width.
+                Geo geo = Layout(r, col, index, new Rectangle(0, 0, col.IsCheck ? 0 : 10000, m_view.RowTemplate.Height));
                 int x = col.IsCheck ? geo.Check.Right : geo.Text.X + TextRenderer.MeasureText(cell.Text, Font).Width;
                 w = Math.Max(w, x + 6 + (geo.Button.IsEmpty ? 0 : geo.Button.Width));
             }
@@ -1368,8 +1369,13 @@ namespace Janus.Windows.GridEX
             CancelEventArgs a = new CancelEventArgs();
             if (ApplyingFilter != null)
                 ApplyingFilter(this, a);
-            if (!a.Cancel)
-                Rebuild(false);
+            if (a.Cancel)
+                return;
+            // An applied filter always reports a selection change, also when the current row stays.
+            object key = m_current == null ? null : m_current.m_key;
+            Rebuild(false);
+            if (Equals(key, m_current == null ? null : m_current.m_key))
+                RaiseSelectionChanged();
         }
 
         private void ClearFilterRow()

@@ -14,7 +14,8 @@ namespace Janus.Windows.GridEX
     //     <Table Key="MainObjects" DataMember="MainObjects" ColumnHeaders="True">   root table; nested Table elements are child tables
     //       <Column Key="Name" DataMember="Name" Caption="Name" Visible="True" Width="120"
     //               ColumnType="Text|CheckBox|Image" ActAsSelector="False" EditType="NoEdit|TextBox"
-    //               ButtonStyle="NoButton|Ellipsis|ButtonImage" HeaderToolTip="" ImageIndex="-1" FilterEditType="TextBox|Combo">
+    //               ButtonStyle="NoButton|Ellipsis|ButtonImage" HeaderToolTip="" ImageIndex="-1" FilterEditType="TextBox|Combo"
+    //               ShowInFieldChooser="True">
     //         <Item Value="True" ValueType="System.Boolean" Text="Yes" />          value list items (HasValueList when present)
     //       </Column>
     //       <Group Column="Type" />   <SortKey Column="Name" />
@@ -63,6 +64,7 @@ namespace Janus.Windows.GridEX
                 c.m_width = int.Parse(Attr(ce, "Width", "100"), CultureInfo.InvariantCulture);
                 c.m_type = Enum<ColumnType>(ce, "ColumnType", ColumnType.Text);
                 c.m_selector = Attr(ce, "ActAsSelector", "False") == "True";
+                c.ShowInFieldChooser = Attr(ce, "ShowInFieldChooser", "True") == "True";
                 c.m_textEdit = Attr(ce, "EditType", "NoEdit") == "TextBox";
                 c.ButtonStyle = Enum<ButtonStyle>(ce, "ButtonStyle", ButtonStyle.NoButton);
                 c.HeaderToolTip = Attr(ce, "HeaderToolTip", null);

@@ -125,6 +125,7 @@ namespace Janus.Windows.GridEX
             m_key = key;
             m_dataMember = key;
             m_caption = key;
+            ShowInFieldChooser = true;
             ValueList = new GridEXValueListItemCollection();
         }
 
@@ -137,6 +138,8 @@ namespace Janus.Windows.GridEX
         public int ImageIndex { get { return m_imageIndex; } set { m_imageIndex = value; Changed(false); } }
         public ButtonStyle ButtonStyle { get { return m_buttonStyle; } set { m_buttonStyle = value; Changed(false); } }
         public bool ActAsSelector { get { return m_selector; } }
+        // False for columns the program keeps for itself (the field chooser does not list them).
+        public bool ShowInFieldChooser { get; set; }
         public bool HasValueList { get { return m_hasValueList; } set { m_hasValueList = value; Changed(true); } }
         public GridEXValueListItemCollection ValueList { get; private set; }
         public GridEXValueListItemCollection EditValueList { get; set; }

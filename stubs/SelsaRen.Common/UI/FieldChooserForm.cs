@@ -46,7 +46,7 @@ namespace SelsaRen.Common.UI.Forms
             m_list.Items.Clear();
             foreach (GridEXColumn column in grid.RootTable.Columns)
             {
-                if (column.ActAsSelector)
+                if (column.ActAsSelector || !column.ShowInFieldChooser)
                     continue;
                 m_columns.Add(column);
                 m_list.Items.Add(string.IsNullOrEmpty(column.Caption) ? column.Key : column.Caption, column.Visible);

@@ -257,6 +257,18 @@ namespace SelsaRen.Common.DependencyViewer.UI
                 shape.Visible = false;
         }
 
+        // Draws an object hidden by HideObject again.
+        public void ShowObject(string key)
+        {
+            if (!m_hidden.Remove(key))
+                return;
+            Shape shape = m_model.Shapes[key] as Shape;
+            if (shape != null)
+                shape.Visible = true;
+            else
+                Rebuild();
+        }
+
         // Zoom at which the whole drawing fits the control.
         public void AutoFit()
         {
