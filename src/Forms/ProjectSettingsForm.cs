@@ -278,8 +278,7 @@ namespace SelsaRen.Clean.Forms
 
             if (isCompleted && IsEditMode)
             {
-                // In edit mode the caller gets OK only when the options control reports
-                // TransactionState; otherwise it gets Cancel, even though the step completed.
+                // In edit mode the caller gets OK once the step completed, so the project is analysed again.
                 DialogResult = DialogResult.OK;
                 Close();
             }

@@ -485,6 +485,9 @@ namespace SelsaRen.Clean.Gui.Forms
             this.rbnGroupResults.Name = "rbnGroupResults";
             this.rbnGroupResults.SuperTipSettings.ImageListProvider = this.rbnGroupResults;
             this.rbnGroupResults.Text = "Results";
+            Janus.Windows.Ribbon.ButtonCommand btnGraph = new Janus.Windows.Ribbon.ButtonCommand { Key = "btnGraph", Name = "btnGraph", Text = "Reference graph" };
+            btnGraph.Click += (s, e) => { using (SelsaRen.Clean.Forms.GraphForm graphForm = new SelsaRen.Clean.Forms.GraphForm(CurrentProject.DatabaseInfo)) graphForm.ShowDialog(this); };
+            this.rbnGroupResults.Commands.Add(btnGraph);
             // 
             // btnRefresh
             // 

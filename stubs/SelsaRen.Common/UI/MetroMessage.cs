@@ -88,8 +88,6 @@ namespace SelsaRen.Common.UI.Forms
 
                 Icon sysIcon = GetIcon(icon);
                 Label label = new Label();
-                label.AutoSize = true;
-                label.MaximumSize = new Size(480, 0);
                 label.Text = text;
                 label.ForeColor = MetroColorScheme.Fore;
                 label.Location = new Point(sysIcon != null ? 64 : 16, 20);
@@ -116,7 +114,9 @@ namespace SelsaRen.Common.UI.Forms
                         AcceptButton = button;
                 }
 
-                Size textSize = label.GetPreferredSize(Size.Empty);
+                // Measured with word wrap: Mono's auto-sized label does not wrap at a maximum width.
+                Size textSize = TextRenderer.MeasureText(text, label.Font, new Size(480, 0), TextFormatFlags.WordBreak);
+                label.Size = textSize;
                 ClientSize = new Size(Math.Max(300, label.Left + textSize.Width + 24),
                                       Math.Max(52, textSize.Height + 40) + usrBottomBar.Height);
             }
