@@ -372,7 +372,7 @@ namespace SelsaRen.Clean.Forms
             foreach (ItemStencil type in Enum.GetValues(typeof(ItemStencil)))
             {
                 // The Default stencil is never offered as a choice in any combo box.
-                if (type == ItemStencil.Default)
+                if (type == ItemStencil.Default || type == ItemStencil.Table || type == ItemStencil.Circle)
                     continue;
 
                 alphabetical.Add(GetNamyByShape(type), null);

@@ -88,14 +88,15 @@ namespace SelsaRen.Clean.Forms
 			this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
 			this.tableLayoutPanel2.Controls.Add(this.label3, 1, 0);
 			this.tableLayoutPanel2.Controls.Add(this.gbxAllOptions, 1, 1);
-			this.tableLayoutPanel2.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.tableLayoutPanel2.Location = new System.Drawing.Point(0, 0);
 			this.tableLayoutPanel2.Name = "tableLayoutPanel2";
 			this.tableLayoutPanel2.RowCount = 2;
 			this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
 			this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
-			this.tableLayoutPanel2.Size = new System.Drawing.Size(786, 594);
+			this.tableLayoutPanel2.Size = new System.Drawing.Size(940, 660);
 			this.tableLayoutPanel2.TabIndex = 0;
+			// The shape groups are wider and taller than the page: the page scrolls to them.
+			this.tabShape.AutoScroll = true;
 			this.label3.AutoSize = true;
 			this.label3.BackColor = System.Drawing.Color.Transparent;
 			this.label3.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
@@ -109,7 +110,7 @@ namespace SelsaRen.Clean.Forms
 			this.tabsOptions.ChangingSelectedTab += new Janus.Windows.UI.Tab.TabCancelEventHandler(this.tabsOptions_ChangingSelectedTab);
 			this.buttonBar.Name = "buttonBar";
 			this.tlpMainContainer.ColumnCount = 2;
-			this.tlpMainContainer.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 142F));
+			this.tlpMainContainer.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 124F));
 			this.tlpMainContainer.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
 			this.tlpMainContainer.Controls.Add(this.tlpButtonBarContainer, 0, 0);
 			this.tlpMainContainer.Controls.Add(this.tabsOptions, 1, 0);
@@ -121,7 +122,7 @@ namespace SelsaRen.Clean.Forms
 			this.tlpMainContainer.Size = new System.Drawing.Size(964, 668);
 			this.tlpMainContainer.TabIndex = 0;
 			this.tlpButtonBarContainer.ColumnCount = 1;
-			this.tlpButtonBarContainer.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 138F));
+			this.tlpButtonBarContainer.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 118F));
 			this.tlpButtonBarContainer.Controls.Add(this.mbtShape, 0, 0);
 			this.tlpButtonBarContainer.Controls.Add(this.mbtGeneral, 0, 1);
 			this.tlpButtonBarContainer.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -141,7 +142,7 @@ namespace SelsaRen.Clean.Forms
 			this.mbtShape.Margin = new System.Windows.Forms.Padding(0);
 			this.mbtShape.Name = "mbtShape";
 			this.mbtShape.ShowImage = false;
-			this.mbtShape.Size = new System.Drawing.Size(138, 33);
+			this.mbtShape.Size = new System.Drawing.Size(118, 33);
 			this.mbtShape.TabIndex = 0;
 			this.mbtShape.Tag = "Shape";
 			this.mbtShape.Text = "Shape";
@@ -153,7 +154,7 @@ namespace SelsaRen.Clean.Forms
 			this.mbtGeneral.Margin = new System.Windows.Forms.Padding(0);
 			this.mbtGeneral.Name = "mbtGeneral";
 			this.mbtGeneral.ShowImage = false;
-			this.mbtGeneral.Size = new System.Drawing.Size(138, 33);
+			this.mbtGeneral.Size = new System.Drawing.Size(118, 33);
 			this.mbtGeneral.TabIndex = 1;
 			this.mbtGeneral.Tag = "General";
 			this.mbtGeneral.Text = "General";

@@ -261,7 +261,7 @@ namespace SelsaRen.Clean.Forms
 				case ItemStencil.TopTriangle:
 					return "TopTriangle";
 			}
-			throw new ArgumentException("Unknown shape:" + shape.ToString());
+			if (shape == ItemStencil.Table) return "Table"; throw new ArgumentException("Unknown shape:" + shape.ToString());
 		}
 
 		/// <summary>
@@ -293,7 +293,7 @@ namespace SelsaRen.Clean.Forms
 				case "TopTriangle":
 					return ItemStencil.TopTriangle;
 				default:
-					throw new ArgumentException("Unknown shape:" + shape.ToString());
+					if (shape == "Table") return ItemStencil.Table; throw new ArgumentException("Unknown shape:" + shape.ToString());
 			}
 		}
 

@@ -34,6 +34,7 @@ namespace SqlServerStandIn
         public List<object[]> Principals = new List<object[]>();  // principal_id, name, type, is_fixed_role
         public List<object[]> RoleMembers = new List<object[]>(); // role, member
         public List<string> Schemas = new List<string> { "dbo", "guest", "INFORMATION_SCHEMA", "sys" };
+        public List<string> Scripts = new List<string>();
         int m_nextObjectId = 1001, m_nextPrincipalId = 5;
 
         public Database(string name, int id)
@@ -71,6 +72,7 @@ namespace SqlServerStandIn
 
         void LoadScript(string file)
         {
+            Scripts.Add(file);
             string text = File.ReadAllText(file);
             foreach (string batch in Regex.Split(text, @"^[ \t]*GO[ \t]*\r?$", RegexOptions.Multiline | RegexOptions.IgnoreCase))
             {
@@ -225,7 +227,7 @@ namespace SqlServerStandIn
             public override void Visit(NamedTableReference node) { Names.Add(node.SchemaObject); }
         }
 
-        DbObject Find(SchemaObjectName name)
+        public DbObject Find(SchemaObjectName name)
         {
             if (name.DatabaseIdentifier != null && !string.Equals(name.DatabaseIdentifier.Value, Name, StringComparison.OrdinalIgnoreCase))
                 return null;

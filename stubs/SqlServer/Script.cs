@@ -99,9 +99,10 @@ namespace SqlServerStandIn
                     }
                     break;
                 case DropSchemaStatement schema:
-                    if (m_db.Objects.Any(o => string.Equals(o.Schema, schema.Schema.Value, StringComparison.OrdinalIgnoreCase)))
-                        throw new SqlError(3729, 16, "Cannot drop schema '" + schema.Schema.Value + "' because it is being referenced by an object.");
-                    m_db.Schemas.RemoveAll(s => string.Equals(s, schema.Schema.Value, StringComparison.OrdinalIgnoreCase));
+                    string schemaName = schema.Schema.BaseIdentifier.Value;
+                    if (m_db.Objects.Any(o => string.Equals(o.Schema, schemaName, StringComparison.OrdinalIgnoreCase)))
+                        throw new SqlError(3729, 16, "Cannot drop schema '" + schemaName + "' because it is being referenced by an object.");
+                    m_db.Schemas.RemoveAll(s => string.Equals(s, schemaName, StringComparison.OrdinalIgnoreCase));
                     break;
             }
         }

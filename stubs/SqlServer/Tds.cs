@@ -8,7 +8,7 @@ using System.Text.RegularExpressions;
 
 namespace SqlServerStandIn
 {
-    class TdsSession
+    partial class TdsSession
     {
         static readonly Regex s_use = new Regex(@"^use (?:\[((?:[^\]]|\]\])+)\]|([^\s\[;]+)) ?;?$", RegexOptions.IgnoreCase);
         readonly TcpClient m_client;
@@ -185,7 +185,7 @@ namespace SqlServerStandIn
                     t.EnvChange(1, db.Name, m_db.Name);
                     m_db = db;
                 }
-                else
+                else if (!RunScript(sql, t))
                 {
                     Result r = Queries.Answer(m_server, m_db, text);
                     t.Result(r);

@@ -53,6 +53,7 @@ GO
             Dir = Path.Combine(Path.GetTempPath(), "zt" + Guid.NewGuid().ToString("N"));
             Write("data/Sales/db.sql", Sales);
             Write("data/Reports/db.sql", "CREATE VIEW dbo.vExt AS SELECT Id FROM Sales.dbo.ExtTable\r\nGO\r\n");
+            Write("data/Drops/db.sql", "CREATE TABLE dbo.Kept (Id int NOT NULL)\r\nGO\r\nCREATE TABLE dbo.Old1 (Id int NOT NULL)\r\nGO\r\nCREATE VIEW dbo.vKept AS SELECT Id FROM dbo.Kept\r\nGO\r\n");
             Write("scripts/app.sql", "SELECT * FROM FileTable\n-- CommentTable\n/* CommentTable\n*/\n");
             Write("scripts/sub/deep.sql", "SELECT * FROM DeepTable\n");
             Write("scripts/notes.txt", "Unused1\n");
