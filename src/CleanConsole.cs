@@ -1154,7 +1154,7 @@ namespace SelsaRen.Clean
                         }
                     }
 
-                    if (_schemaItem.Schema.Length > 0)
+                    if (_schemaItem.Schema.Length > 0 && _schemaItem.Schema != "*")
                     {
                         _displaySchema = _schemaItem.Schema + ".";
                     }

@@ -181,7 +181,7 @@ namespace SelsaRen.Clean.Forms
         /// <summary>
         /// Signal if first viewer is displayed
         /// </summary>
-        private bool m_firstCall = true;
+        private bool m_firstCall = false;
         /// <summary>
         /// Signal if options are initialized
         /// </summary>
