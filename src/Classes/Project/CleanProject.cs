@@ -767,6 +767,29 @@ namespace SelsaRen.Clean.Classes.Project
             }
         }
 
+        /// <summary>
+        /// The analysed objects of each type as they stand now, for PutBackObjects.
+        /// </summary>
+        public Dictionary<SqlObjectType, SqlObject[]> KeepObjects()
+        {
+            Dictionary<SqlObjectType, SqlObject[]> kept = new Dictionary<SqlObjectType, SqlObject[]>();
+            foreach (KeyValuePair<SqlObjectType, SqlObjectCollection> pair in m_objectCollections)
+                kept.Add(pair.Key, pair.Value.ToArray());
+            return kept;
+        }
+
+        /// <summary>
+        /// Makes the analysed objects those that KeepObjects returned.
+        /// </summary>
+        public void PutBackObjects(Dictionary<SqlObjectType, SqlObject[]> kept)
+        {
+            foreach (KeyValuePair<SqlObjectType, SqlObject[]> pair in kept)
+            {
+                m_objectCollections[pair.Key].Clear();
+                m_objectCollections[pair.Key].AddRange(pair.Value);
+            }
+        }
+
         private static string SelectionKey(SqlObject obj)
         {
             return string.Format(CultureInfo.InvariantCulture, "{0}|{1}|{2}", obj.SqlObjectType, obj.Owner, obj.Name).ToLowerInvariant();

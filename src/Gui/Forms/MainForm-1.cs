@@ -1073,8 +1073,12 @@ namespace SelsaRen.Clean.Gui.Forms
         /// </summary>
         private bool StartAnalysis()
         {
+            // A cancelled or failed analysis leaves the project's objects rebuilt only in part; the
+            // objects the old view shows are put back, so the project stays in step with it.
+            Dictionary<SqlObjectType, SqlObject[]> shownObjects = CurrentProject.KeepObjects();
             if (!CleanProgressInfo.Show(m_currentProject, this))
             {
+                CurrentProject.PutBackObjects(shownObjects);
                 return false;
             }
             using (new WaitingOperation(this))
