@@ -19,9 +19,9 @@ namespace SqlServerStandIn
 
     class DbColumn
     {
-        public int ObjectId, ColumnId, Seed, Increment;
+        public int ObjectId, ColumnId, Seed, Increment, MaxLength, Precision, Scale;
         public string Name, TypeName;
-        public bool Identity, RowGuid;
+        public bool Identity, RowGuid, Nullable = true;
     }
 
     class Database
@@ -35,6 +35,7 @@ namespace SqlServerStandIn
         public List<object[]> RoleMembers = new List<object[]>(); // role, member
         public List<string> Schemas = new List<string> { "dbo", "guest", "INFORMATION_SCHEMA", "sys" };
         public List<string> Scripts = new List<string>();
+        Dictionary<string, DataTypeReference> m_typeBases = new Dictionary<string, DataTypeReference>(StringComparer.OrdinalIgnoreCase);
         int m_nextObjectId = 1001, m_nextPrincipalId = 5;
 
         public Database(string name, int id)
@@ -98,9 +99,15 @@ namespace SqlServerStandIn
                     DbObject table = AddObject(t.SchemaObjectName, "U", null);
                     table.ForeignKeys.AddRange(t.Definition.TableConstraints.Concat(t.Definition.ColumnDefinitions.SelectMany(c => c.Constraints))
                         .OfType<ForeignKeyConstraintDefinition>().Select(fk => fk.ReferenceTableName));
+                    List<string> primaryKey = t.Definition.TableConstraints.OfType<UniqueConstraintDefinition>().Where(u => u.IsPrimaryKey)
+                        .SelectMany(u => u.Columns).Select(cw => cw.Column.MultiPartIdentifier.Identifiers.Last().Value).ToList();
                     foreach (ColumnDefinition c in t.Definition.ColumnDefinitions)
                     {
                         DbColumn col = AddColumn(table, c.ColumnIdentifier.Value, TypeName(c.DataType));
+                        SetFacets(col, c.DataType);
+                        NullableConstraintDefinition nullable = c.Constraints.OfType<NullableConstraintDefinition>().FirstOrDefault();
+                        col.Nullable = nullable != null ? nullable.Nullable : c.IdentityOptions == null && col.TypeName != "timestamp" && col.TypeName != "rowversion"
+                            && !c.Constraints.OfType<UniqueConstraintDefinition>().Any(u => u.IsPrimaryKey) && !primaryKey.Contains(col.Name, StringComparer.OrdinalIgnoreCase);
                         col.RowGuid = c.IsRowGuidCol;
                         if (c.IdentityOptions != null)
                         {
@@ -138,6 +145,7 @@ namespace SqlServerStandIn
                     break;
                 case CreateTypeUddtStatement ut:
                     Types.Add(new object[] { 257 + Types.Count, SchemaOf(ut.Name), ut.Name.BaseIdentifier.Value, TypeName(ut.DataType) });
+                    m_typeBases[ut.Name.BaseIdentifier.Value] = ut.DataType;
                     break;
                 case CreateUserStatement u:
                     Principals.Add(new object[] { m_nextPrincipalId++, u.Name.Value, u.Name.Value.Contains("\\") ? "U" : "S", false });
@@ -217,7 +225,16 @@ namespace SqlServerStandIn
             foreach (string name in names)
             {
                 DbColumn source = Columns.FirstOrDefault(c => tables.Any(t => t.Id == c.ObjectId) && string.Equals(c.Name, name, StringComparison.OrdinalIgnoreCase));
-                AddColumn(view, name, source == null ? "sql_variant" : source.TypeName);
+                DbColumn col = AddColumn(view, name, source == null ? "sql_variant" : source.TypeName);
+                if (source == null)
+                    col.MaxLength = 8016;
+                else
+                {
+                    col.MaxLength = source.MaxLength;
+                    col.Precision = source.Precision;
+                    col.Scale = source.Scale;
+                    col.Nullable = source.Nullable;
+                }
             }
         }
 
@@ -253,6 +270,71 @@ namespace SqlServerStandIn
                 return sql.SqlDataTypeOption.ToString().ToLowerInvariant();
             return type == null ? "sql_variant" : type.Name.BaseIdentifier.Value;
         }
+
+        // max_length (bytes, -1 for max), precision and scale of a column's type, as sys.columns gives them.
+        void SetFacets(DbColumn col, DataTypeReference type)
+        {
+            SqlDataTypeReference sql = type as SqlDataTypeReference;
+            DataTypeReference baseType;
+            if (sql == null)
+            {
+                if (type != null && m_typeBases.TryGetValue(type.Name.BaseIdentifier.Value, out baseType))
+                    SetFacets(col, baseType);
+                else
+                    col.MaxLength = type == null ? 8016 : col.TypeName.Equals("sysname", StringComparison.OrdinalIgnoreCase) ? 256
+                        : col.TypeName.Equals("hierarchyid", StringComparison.OrdinalIgnoreCase) ? 892 : -1;
+                return;
+            }
+            int[] p = sql.Parameters.Select(l => l is MaxLiteral ? -1 : int.Parse(l.Value)).ToArray();
+            switch (sql.SqlDataTypeOption)
+            {
+                case SqlDataTypeOption.Char: case SqlDataTypeOption.VarChar: case SqlDataTypeOption.Binary: case SqlDataTypeOption.VarBinary:
+                    col.MaxLength = p.Length > 0 ? p[0] : 1;
+                    break;
+                case SqlDataTypeOption.NChar: case SqlDataTypeOption.NVarChar:
+                    col.MaxLength = p.Length == 0 ? 2 : p[0] < 0 ? -1 : 2 * p[0];
+                    break;
+                case SqlDataTypeOption.Decimal: case SqlDataTypeOption.Numeric:
+                    col.Precision = p.Length > 0 ? p[0] : 18;
+                    col.Scale = p.Length > 1 ? p[1] : 0;
+                    col.MaxLength = col.Precision < 10 ? 5 : col.Precision < 20 ? 9 : col.Precision < 29 ? 13 : 17;
+                    break;
+                case SqlDataTypeOption.Time: case SqlDataTypeOption.DateTime2: case SqlDataTypeOption.DateTimeOffset:
+                    int first = sql.SqlDataTypeOption == SqlDataTypeOption.Time ? 0 : sql.SqlDataTypeOption == SqlDataTypeOption.DateTime2 ? 1 : 2;
+                    col.Scale = p.Length > 0 ? p[0] : 7;
+                    col.Precision = new[] { 8, 19, 26 }[first] + (col.Scale > 0 ? col.Scale + 1 : 0);
+                    col.MaxLength = new[] { 3, 6, 8 }[first] + (col.Scale < 3 ? 0 : col.Scale < 5 ? 1 : 2);
+                    break;
+                case SqlDataTypeOption.Float:
+                    col.TypeName = p.Length > 0 && p[0] <= 24 ? "real" : "float";
+                    col.MaxLength = col.TypeName == "real" ? 4 : 8;
+                    col.Precision = col.TypeName == "real" ? 24 : 53;
+                    break;
+                default:
+                    int[] fixedSize;
+                    if (s_fixedTypes.TryGetValue(sql.SqlDataTypeOption, out fixedSize))
+                    {
+                        col.MaxLength = fixedSize[0];
+                        col.Precision = fixedSize[1];
+                        col.Scale = fixedSize[2];
+                    }
+                    break;
+            }
+        }
+
+        // max_length, precision, scale of the types that take no length.
+        static readonly Dictionary<SqlDataTypeOption, int[]> s_fixedTypes = new Dictionary<SqlDataTypeOption, int[]>
+        {
+            { SqlDataTypeOption.BigInt, new[] { 8, 19, 0 } }, { SqlDataTypeOption.Int, new[] { 4, 10, 0 } },
+            { SqlDataTypeOption.SmallInt, new[] { 2, 5, 0 } }, { SqlDataTypeOption.TinyInt, new[] { 1, 3, 0 } },
+            { SqlDataTypeOption.Bit, new[] { 1, 1, 0 } }, { SqlDataTypeOption.Money, new[] { 8, 19, 4 } },
+            { SqlDataTypeOption.SmallMoney, new[] { 4, 10, 4 } }, { SqlDataTypeOption.Real, new[] { 4, 24, 0 } },
+            { SqlDataTypeOption.DateTime, new[] { 8, 23, 3 } }, { SqlDataTypeOption.SmallDateTime, new[] { 4, 16, 0 } },
+            { SqlDataTypeOption.Date, new[] { 3, 10, 0 } }, { SqlDataTypeOption.Text, new[] { 16, 0, 0 } },
+            { SqlDataTypeOption.NText, new[] { 16, 0, 0 } }, { SqlDataTypeOption.Image, new[] { 16, 0, 0 } },
+            { SqlDataTypeOption.UniqueIdentifier, new[] { 16, 0, 0 } }, { SqlDataTypeOption.Timestamp, new[] { 8, 0, 0 } },
+            { SqlDataTypeOption.Rowversion, new[] { 8, 0, 0 } }, { SqlDataTypeOption.Sql_Variant, new[] { 8016, 0, 0 } },
+        };
 
         static int Number(ScalarExpression e, string text)
         {

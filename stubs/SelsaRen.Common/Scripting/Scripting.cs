@@ -35,7 +35,7 @@ namespace SelsaRen.Common.Scripting
     public class Scripting : IScripting
     {
         const string QObjects = "SELECT o.object_id, SCHEMA_NAME(o.schema_id) AS schema_name, o.name, o.type, o.parent_object_id, m.definition FROM sys.objects o LEFT JOIN sys.sql_modules m ON m.object_id = o.object_id WHERE o.is_ms_shipped = 0 ORDER BY o.object_id";
-        const string QColumns = "SELECT c.object_id, c.name, c.column_id, TYPE_NAME(c.user_type_id) AS type_name, c.is_identity, c.is_rowguidcol, ISNULL(CAST(ic.seed_value AS int), 0) AS seed_value, ISNULL(CAST(ic.increment_value AS int), 0) AS increment_value FROM sys.columns c LEFT JOIN sys.identity_columns ic ON ic.object_id = c.object_id AND ic.column_id = c.column_id ORDER BY c.object_id, c.column_id";
+        const string QColumns = "SELECT c.object_id, c.name, c.column_id, TYPE_NAME(c.user_type_id) AS type_name, c.max_length, c.precision, c.scale, c.is_nullable, c.is_identity, c.is_rowguidcol, ISNULL(CAST(ic.seed_value AS int), 0) AS seed_value, ISNULL(CAST(ic.increment_value AS int), 0) AS increment_value FROM sys.columns c LEFT JOIN sys.identity_columns ic ON ic.object_id = c.object_id AND ic.column_id = c.column_id ORDER BY c.object_id, c.column_id";
         const string QTypes = "SELECT t.user_type_id, SCHEMA_NAME(t.schema_id) AS schema_name, t.name, TYPE_NAME(t.system_type_id) AS base_type FROM sys.types t WHERE t.is_user_defined = 1";
         const string QPrincipals = "SELECT p.principal_id, p.name, p.type, p.is_fixed_role FROM sys.database_principals p";
         const string QRoleMembers = "SELECT r.name AS role_name, m.name AS member_name FROM sys.database_role_members rm JOIN sys.database_principals r ON r.principal_id = rm.role_principal_id JOIN sys.database_principals m ON m.principal_id = rm.member_principal_id";
@@ -272,7 +272,8 @@ namespace SelsaRen.Common.Scripting
                     {
                         ColumnsCollection cols;
                         if (columns.TryGetValue(Int(r["object_id"]), out cols))
-                            cols.Add(new SqlColumn(Str(r["name"]), Str(r["type_name"]), Convert.ToBoolean(r["is_identity"]),
+                            cols.Add(new SqlColumn(Str(r["name"]), Str(r["type_name"]), Int(r["max_length"]), Int(r["precision"]), Int(r["scale"]),
+                                Convert.ToBoolean(r["is_nullable"]), Convert.ToBoolean(r["is_identity"]),
                                 Convert.ToBoolean(r["is_rowguidcol"]), Int(r["seed_value"]), Int(r["increment_value"])));
                     }
                 }

@@ -163,10 +163,14 @@ namespace SelsaRen.Common.Scripting
 
     public class SqlColumn
     {
-        internal SqlColumn(string name, string typeName, bool isIdentity, bool isRowGuidCol, int seed, int incr)
+        internal SqlColumn(string name, string typeName, int maxLength, int precision, int scale, bool isNullable, bool isIdentity, bool isRowGuidCol, int seed, int incr)
         {
             Name = name;
             TypeName = typeName;
+            MaxLength = maxLength;
+            Precision = precision;
+            Scale = scale;
+            IsNullable = isNullable;
             IsIdentity = isIdentity;
             IsRowGuidCol = isRowGuidCol;
             IdentSeed = seed;
@@ -175,10 +179,35 @@ namespace SelsaRen.Common.Scripting
 
         public string Name { get; private set; }
         internal string TypeName { get; private set; }
+        // As sys.columns gives them: max_length in bytes (-1 for max), precision, scale.
+        internal int MaxLength { get; private set; }
+        internal int Precision { get; private set; }
+        internal int Scale { get; private set; }
+        internal bool IsNullable { get; private set; }
         public bool IsIdentity { get; private set; }
         public bool IsRowGuidCol { get; private set; }
         public int IdentSeed { get; private set; }
         public int IdentIncr { get; private set; }
+
+        // The type as a column definition writes it, e.g. nvarchar(200), varchar(max), decimal(10,2).
+        internal string TypeText
+        {
+            get
+            {
+                switch (TypeName)
+                {
+                    case "char": case "varchar": case "binary": case "varbinary":
+                        return TypeName + (MaxLength < 0 ? "(max)" : "(" + MaxLength + ")");
+                    case "nchar": case "nvarchar":
+                        return TypeName + (MaxLength < 0 ? "(max)" : "(" + MaxLength / 2 + ")");
+                    case "decimal": case "numeric":
+                        return TypeName + "(" + Precision + "," + Scale + ")";
+                    case "time": case "datetime2": case "datetimeoffset":
+                        return TypeName + "(" + Scale + ")";
+                }
+                return TypeName;
+            }
+        }
     }
 
     public class ColumnsCollection : CollectionBase
@@ -213,11 +242,12 @@ namespace SelsaRen.Common.Scripting
             int i = 0;
             foreach (SqlColumn col in m_columns)
             {
-                sb.Append(i++ == 0 ? "\t" : ",\r\n\t").Append(Quote(col.Name)).Append(" ").Append(col.TypeName);
+                sb.Append(i++ == 0 ? "\t" : ",\r\n\t").Append(Quote(col.Name)).Append(" ").Append(col.TypeText);
                 if (col.IsIdentity)
                     sb.AppendFormat(" IDENTITY({0},{1})", col.IdentSeed, col.IdentIncr);
                 if (col.IsRowGuidCol)
                     sb.Append(" ROWGUIDCOL");
+                sb.Append(col.IsNullable ? " NULL" : " NOT NULL");
             }
             sb.Append("\r\n)");
             return sb.ToString();
