@@ -87,7 +87,7 @@ namespace SqlServerStandIn
             if (literal != null)
                 return new Result("name:n", "owner:n", "cmptlevel:i").Add(server.Databases
                     .Where(d => !string.Equals(d.Name, literal, StringComparison.OrdinalIgnoreCase))
-                    .Select(d => new object[] { d.Name, "sa", CompatibilityLevel }));
+                    .Select(d => new object[] { d.Name, server.Login, CompatibilityLevel }));
             if (Literal(sql, Assemblies) != null)
                 return new Result("name1:n", "name2:n");
             throw new SqlError(208, 16, "Invalid or unsupported statement: " + (sql.Length > 200 ? sql.Substring(0, 200) + "..." : sql));
