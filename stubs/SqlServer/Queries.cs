@@ -48,9 +48,9 @@ namespace SqlServerStandIn
             { "SELECT o.object_id, SCHEMA_NAME(o.schema_id) AS schema_name, o.name, o.type, o.parent_object_id, m.definition FROM sys.objects o LEFT JOIN sys.sql_modules m ON m.object_id = o.object_id WHERE o.is_ms_shipped = 0 ORDER BY o.object_id",
                 (s, db) => new Result("object_id:i", "schema_name:n", "name:n", "type:n", "parent_object_id:i", "definition:n")
                     .Add(db.Objects.Select(o => new object[] { o.Id, o.Schema, o.Name, o.Type, o.ParentId, o.Definition })) },
-            { "SELECT c.object_id, c.name, c.column_id, TYPE_NAME(c.user_type_id) AS type_name, c.is_identity, c.is_rowguidcol, ISNULL(CAST(ic.seed_value AS int), 0) AS seed_value, ISNULL(CAST(ic.increment_value AS int), 0) AS increment_value FROM sys.columns c LEFT JOIN sys.identity_columns ic ON ic.object_id = c.object_id AND ic.column_id = c.column_id ORDER BY c.object_id, c.column_id",
-                (s, db) => new Result("object_id:i", "name:n", "column_id:i", "type_name:n", "is_identity:b", "is_rowguidcol:b", "seed_value:i", "increment_value:i")
-                    .Add(db.Columns.OrderBy(c => c.ObjectId).ThenBy(c => c.ColumnId).Select(c => new object[] { c.ObjectId, c.Name, c.ColumnId, c.TypeName, c.Identity, c.RowGuid, c.Seed, c.Increment })) },
+            { "SELECT c.object_id, c.name, c.column_id, TYPE_NAME(c.user_type_id) AS type_name, c.max_length, c.precision, c.scale, c.is_nullable, c.is_identity, c.is_rowguidcol, ISNULL(CAST(ic.seed_value AS int), 0) AS seed_value, ISNULL(CAST(ic.increment_value AS int), 0) AS increment_value FROM sys.columns c LEFT JOIN sys.identity_columns ic ON ic.object_id = c.object_id AND ic.column_id = c.column_id ORDER BY c.object_id, c.column_id",
+                (s, db) => new Result("object_id:i", "name:n", "column_id:i", "type_name:n", "max_length:i", "precision:i", "scale:i", "is_nullable:b", "is_identity:b", "is_rowguidcol:b", "seed_value:i", "increment_value:i")
+                    .Add(db.Columns.OrderBy(c => c.ObjectId).ThenBy(c => c.ColumnId).Select(c => new object[] { c.ObjectId, c.Name, c.ColumnId, c.TypeName, c.MaxLength, c.Precision, c.Scale, c.Nullable, c.Identity, c.RowGuid, c.Seed, c.Increment })) },
             { "SELECT t.user_type_id, SCHEMA_NAME(t.schema_id) AS schema_name, t.name, TYPE_NAME(t.system_type_id) AS base_type FROM sys.types t WHERE t.is_user_defined = 1",
                 (s, db) => new Result("user_type_id:i", "schema_name:n", "name:n", "base_type:n").Add(db.Types) },
             { "SELECT p.principal_id, p.name, p.type, p.is_fixed_role FROM sys.database_principals p",
@@ -87,7 +87,7 @@ namespace SqlServerStandIn
             if (literal != null)
                 return new Result("name:n", "owner:n", "cmptlevel:i").Add(server.Databases
                     .Where(d => !string.Equals(d.Name, literal, StringComparison.OrdinalIgnoreCase))
-                    .Select(d => new object[] { d.Name, "sa", CompatibilityLevel }));
+                    .Select(d => new object[] { d.Name, server.Login, CompatibilityLevel }));
             if (Literal(sql, Assemblies) != null)
                 return new Result("name1:n", "name2:n");
             throw new SqlError(208, 16, "Invalid or unsupported statement: " + (sql.Length > 200 ? sql.Substring(0, 200) + "..." : sql));
