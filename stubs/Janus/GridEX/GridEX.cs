@@ -698,15 +698,17 @@ namespace Janus.Windows.GridEX
             int w = 20;
             if (col.AutoSizeMode == ColumnAutoSizeMode.AllCellsAndHeader)
                 w = TextRenderer.MeasureText(col.Caption ?? string.Empty, Font).Width + 24;
-            int index = col.m_table.VisibleColumns().IndexOf(col);
+            int view = col.m_table == m_root ? m_root.VisibleColumns().IndexOf(col) : -1;
             foreach (GridEXRow r in m_exposed)
             {
-                if (r.RowType != RowType.Record || r.m_table != col.m_table)
+                // Child rows draw their own columns in the parent's columns, so they widen them too.
+                GridEXColumn c = r.m_table == col.m_table ? col : view < 0 ? null : ColumnAt(r, view);
+                if (r.RowType != RowType.Record || c == null)
                     continue;
-                GridEXCell cell = r.Cells[col];
+                GridEXCell cell = r.Cells[c];
                 // A check box is centred in its cell, so it is measured in a cell of no width.
-                Geo geo = Layout(r, col, index, new Rectangle(0, 0, col.IsCheck ? 0 : 10000, m_view.RowTemplate.Height));
-                int x = col.IsCheck ? geo.Check.Right : geo.Text.X + TextRenderer.MeasureText(cell.Text, Font).Width;
+                Geo geo = Layout(r, c, new Rectangle(0, 0, c.IsCheck ? 0 : 10000, m_view.RowTemplate.Height));
+                int x = c.IsCheck ? geo.Check.Right : geo.Text.X + TextRenderer.MeasureText(cell.Text, Font).Width;
                 w = Math.Max(w, x + 6 + (geo.Button.IsEmpty ? 0 : geo.Button.Width));
             }
             return w;
@@ -1507,8 +1509,10 @@ namespace Janus.Windows.GridEX
                 return null;
             if (row.m_table == m_root)
                 return m_view.Columns[viewColumn].Tag as GridEXColumn;
+            // A child table's columns start under the parent's first column that is not a check box.
             List<GridEXColumn> cols = row.m_table.VisibleColumns();
-            return viewColumn < cols.Count ? cols[viewColumn] : null;
+            int i = viewColumn - TreeColumn(m_root);
+            return i >= 0 && i < cols.Count ? cols[i] : null;
         }
 
         private Image ListImage(int index)
@@ -1529,11 +1533,11 @@ namespace Janus.Windows.GridEX
             return img;
         }
 
-        private Geo Layout(GridEXRow row, GridEXColumn col, int viewColumn, Rectangle b)
+        private Geo Layout(GridEXRow row, GridEXColumn col, Rectangle b)
         {
             Geo geo = new Geo();
             int x = b.X + 2;
-            if (viewColumn == TreeColumn(row.m_table))
+            if (col == row.m_table.VisibleColumns()[TreeColumn(row.m_table)])
             {
                 x += row.m_level * Indent;
                 if (m_hierarchical && row.m_table.ChildTables.Count > 0)
@@ -1685,7 +1689,7 @@ namespace Janus.Windows.GridEX
                 e.Graphics.FillRectangle(br, b);
             if (cell != null)
             {
-                Geo geo = Layout(row, col, e.ColumnIndex, b);
+                Geo geo = Layout(row, col, b);
                 if (!geo.Glyph.IsEmpty)
                     DrawGlyph(e.Graphics, geo.Glyph, row.Expanded);
                 if (!geo.Check.IsEmpty)
@@ -1785,7 +1789,7 @@ namespace Janus.Windows.GridEX
                 }
             }
             GridEXColumn col = ColumnAt(row, e.ColumnIndex);
-            Geo geo = col == null || row.RowType != RowType.Record ? new Geo() : Layout(row, col, e.ColumnIndex, b);
+            Geo geo = col == null || row.RowType != RowType.Record ? new Geo() : Layout(row, col, b);
             Rectangle g2 = geo.Glyph;
             g2.Inflate(4, 4);
             if (e.Button == MouseButtons.Left && !geo.Glyph.IsEmpty && g2.Contains(p))
