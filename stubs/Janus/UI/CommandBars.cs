@@ -208,7 +208,7 @@ namespace Janus.Windows.UI.CommandBars
             return Master != null ? Master.ResolveImage(images) : null;
         }
 
-        internal ToolStripItem CreateItem(ImageList images)
+        internal ToolStripItem CreateItem(ImageList images, UIContextMenu menu)
         {
             if (EffectiveType == CommandType.Separator)
             {
@@ -226,18 +226,18 @@ namespace Janus.Windows.UI.CommandBars
             UICommandCollection children = Commands.Count > 0 || Master == null ? Commands : Master.Commands;
             foreach (UICommand child in children)
             {
-                item.DropDownItems.Add(child.CreateItem(images));
+                item.DropDownItems.Add(child.CreateItem(images, menu));
             }
             if (children.Count == 0)
             {
-                item.Click += delegate { OnItemClick(); };
+                item.Click += delegate { OnItemClick(menu); };
             }
             Items.Add(item);
             ApplyState(item);
             return item;
         }
 
-        private void OnItemClick()
+        private void OnItemClick(UIContextMenu menu)
         {
             if (!IsEnabled) return;
             if (EffectiveType == CommandType.CheckBoxCommand)
@@ -256,19 +256,8 @@ namespace Janus.Windows.UI.CommandBars
                     }
                 }
             }
-            UIContextMenu menu = Menu;
             if (menu != null && menu.RaiseCommandClick(this)) return;
             if (Manager != null) Manager.RaiseCommandClick(this);
-        }
-
-        private UIContextMenu Menu
-        {
-            get
-            {
-                object owner = Owner;
-                while (owner is UICommand) owner = ((UICommand)owner).Owner;
-                return owner as UIContextMenu;
-            }
         }
 
         private void Refresh()
@@ -458,7 +447,7 @@ namespace Janus.Windows.UI.CommandBars
             ImageList images = CommandManager != null ? CommandManager.ImageList : null;
             foreach (UICommand command in Commands)
             {
-                Strip.Items.Add(command.CreateItem(images));
+                Strip.Items.Add(command.CreateItem(images, this));
             }
         }
 
