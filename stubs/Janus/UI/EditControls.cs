@@ -118,6 +118,18 @@ namespace Janus.Windows.EditControls
         public FrameStyle FrameStyle { get; set; }
         public Janus.Windows.UI.Dock.PanelVisualStyle VisualStyle { get; set; }
 
+        // Without a frame the children get the whole box and no frame is drawn.
+        public override Rectangle DisplayRectangle
+        {
+            get { return FrameStyle == FrameStyle.None ? ClientRectangle : base.DisplayRectangle; }
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            if (FrameStyle != FrameStyle.None)
+                base.OnPaint(e);
+        }
+
         public void BeginInit()
         {
         }
