@@ -836,7 +836,7 @@ namespace Janus.Windows.GridEX
                 if (GridData.IsEmpty(f.m_value))
                     continue;
                 GridEXCell cell = r.Cells[f.Column];
-                if (f.Column.IsCheck || (f.Column.HasValueList && f.Column.FilterEditType == FilterEditType.Combo))
+                if (f.Column.IsCheck || (f.Column.HasValueList && f.Column.FilterEditType == FilterEditType.Combo && f.Column.ValueList.Find(f.m_value) != null))
                 {
                     if (!GridData.ValuesEqual(cell.Value, f.m_value))
                         return false;
@@ -1297,14 +1297,36 @@ namespace Janus.Windows.GridEX
                 }
                 else if (col.HasValueList && col.FilterEditType == FilterEditType.Combo)
                 {
+                    // A picked item filters by its value; typed text filters as a pattern on Enter or on leaving the box.
                     ComboBox cb = new ComboBox();
-                    cb.DropDownStyle = ComboBoxStyle.DropDownList;
                     FillFilterCombo(cb, col, cell.m_value);
-                    cb.DropDown += delegate { FillFilterCombo(cb, col, cell.m_value); };
+                    cb.DropDown += delegate { string typed = cb.Text; FillFilterCombo(cb, col, cell.m_value); cb.Text = typed; };
                     cb.SelectionChangeCommitted += delegate
                     {
                         cell.m_value = cb.SelectedIndex <= 0 || cb.SelectedIndex > col.ValueList.Count ? null : col.ValueList[cb.SelectedIndex - 1].Value;
                         ApplyFilterRow();
+                    };
+                    EventHandler commit = delegate
+                    {
+                        GridEXValueListItem item = col.ValueList.Find(cell.m_value);
+                        if (item != null && item.Text == cb.Text)
+                            return;
+                        item = col.ValueList.FindText(cb.Text);
+                        object v = cb.Text.Length == 0 ? null : item != null ? item.Value : cb.Text;
+                        if (!Equals(v, cell.m_value))
+                        {
+                            cell.m_value = v;
+                            ApplyFilterRow();
+                        }
+                    };
+                    cb.Leave += commit;
+                    cb.KeyDown += delegate(object s, KeyEventArgs e)
+                    {
+                        if (e.KeyCode == Keys.Enter)
+                        {
+                            commit(s, e);
+                            e.Handled = true;
+                        }
                     };
                     c = cb;
                 }
@@ -1350,6 +1372,8 @@ namespace Janus.Windows.GridEX
                     selected = i + 1;
             }
             cb.SelectedIndex = selected;
+            if (selected == 0 && value != null)
+                cb.Text = GridData.Format(value);
         }
 
         private void LayoutFilterPanel()

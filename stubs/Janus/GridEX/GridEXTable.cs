@@ -329,6 +329,11 @@ namespace Janus.Windows.GridEX
             return null;
         }
 
+        internal GridEXValueListItem FindText(string text)
+        {
+            return m_list.Find(item => item.Text == text);
+        }
+
         public IEnumerator<GridEXValueListItem> GetEnumerator() { return m_list.GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return m_list.GetEnumerator(); }
     }
