@@ -698,15 +698,17 @@ namespace Janus.Windows.GridEX
             int w = 20;
             if (col.AutoSizeMode == ColumnAutoSizeMode.AllCellsAndHeader)
                 w = TextRenderer.MeasureText(col.Caption ?? string.Empty, Font).Width + 24;
-            int index = col.m_table.VisibleColumns().IndexOf(col);
+            int view = col.m_table == m_root ? m_root.VisibleColumns().IndexOf(col) : -1;
             foreach (GridEXRow r in m_exposed)
             {
-                if (r.RowType != RowType.Record || r.m_table != col.m_table)
+                // Child rows draw their own columns in the parent's columns, so they widen them too.
+                GridEXColumn c = r.m_table == col.m_table ? col : view < 0 ? null : ColumnAt(r, view);
+                if (r.RowType != RowType.Record || c == null)
                     continue;
-                GridEXCell cell = r.Cells[col];
+                GridEXCell cell = r.Cells[c];
                 // A check box is centred in its cell, so it is measured in a cell of no width.
-                Geo geo = Layout(r, col, index, new Rectangle(0, 0, col.IsCheck ? 0 : 10000, m_view.RowTemplate.Height));
-                int x = col.IsCheck ? geo.Check.Right : geo.Text.X + TextRenderer.MeasureText(cell.Text, Font).Width;
+                Geo geo = Layout(r, c, new Rectangle(0, 0, c.IsCheck ? 0 : 10000, m_view.RowTemplate.Height));
+                int x = c.IsCheck ? geo.Check.Right : geo.Text.X + TextRenderer.MeasureText(cell.Text, Font).Width;
                 w = Math.Max(w, x + 6 + (geo.Button.IsEmpty ? 0 : geo.Button.Width));
             }
             return w;
@@ -834,7 +836,7 @@ namespace Janus.Windows.GridEX
                 if (GridData.IsEmpty(f.m_value))
                     continue;
                 GridEXCell cell = r.Cells[f.Column];
-                if (f.Column.IsCheck || (f.Column.HasValueList && f.Column.FilterEditType == FilterEditType.Combo))
+                if (f.Column.IsCheck || (f.Column.HasValueList && f.Column.FilterEditType == FilterEditType.Combo && f.Column.ValueList.Find(f.m_value) != null))
                 {
                     if (!GridData.ValuesEqual(cell.Value, f.m_value))
                         return false;
@@ -1295,14 +1297,36 @@ namespace Janus.Windows.GridEX
                 }
                 else if (col.HasValueList && col.FilterEditType == FilterEditType.Combo)
                 {
+                    // A picked item filters by its value; typed text filters as a pattern on Enter or on leaving the box.
                     ComboBox cb = new ComboBox();
-                    cb.DropDownStyle = ComboBoxStyle.DropDownList;
                     FillFilterCombo(cb, col, cell.m_value);
-                    cb.DropDown += delegate { FillFilterCombo(cb, col, cell.m_value); };
+                    cb.DropDown += delegate { string typed = cb.Text; FillFilterCombo(cb, col, cell.m_value); cb.Text = typed; };
                     cb.SelectionChangeCommitted += delegate
                     {
                         cell.m_value = cb.SelectedIndex <= 0 || cb.SelectedIndex > col.ValueList.Count ? null : col.ValueList[cb.SelectedIndex - 1].Value;
                         ApplyFilterRow();
+                    };
+                    EventHandler commit = delegate
+                    {
+                        GridEXValueListItem item = col.ValueList.Find(cell.m_value);
+                        if (item != null && item.Text == cb.Text)
+                            return;
+                        item = col.ValueList.FindText(cb.Text);
+                        object v = cb.Text.Length == 0 ? null : item != null ? item.Value : cb.Text;
+                        if (!Equals(v, cell.m_value))
+                        {
+                            cell.m_value = v;
+                            ApplyFilterRow();
+                        }
+                    };
+                    cb.Leave += commit;
+                    cb.KeyDown += delegate(object s, KeyEventArgs e)
+                    {
+                        if (e.KeyCode == Keys.Enter)
+                        {
+                            commit(s, e);
+                            e.Handled = true;
+                        }
                     };
                     c = cb;
                 }
@@ -1348,6 +1372,8 @@ namespace Janus.Windows.GridEX
                     selected = i + 1;
             }
             cb.SelectedIndex = selected;
+            if (selected == 0 && value != null)
+                cb.Text = GridData.Format(value);
         }
 
         private void LayoutFilterPanel()
@@ -1507,8 +1533,10 @@ namespace Janus.Windows.GridEX
                 return null;
             if (row.m_table == m_root)
                 return m_view.Columns[viewColumn].Tag as GridEXColumn;
+            // A child table's columns start under the parent's first column that is not a check box.
             List<GridEXColumn> cols = row.m_table.VisibleColumns();
-            return viewColumn < cols.Count ? cols[viewColumn] : null;
+            int i = viewColumn - TreeColumn(m_root);
+            return i >= 0 && i < cols.Count ? cols[i] : null;
         }
 
         private Image ListImage(int index)
@@ -1529,11 +1557,11 @@ namespace Janus.Windows.GridEX
             return img;
         }
 
-        private Geo Layout(GridEXRow row, GridEXColumn col, int viewColumn, Rectangle b)
+        private Geo Layout(GridEXRow row, GridEXColumn col, Rectangle b)
         {
             Geo geo = new Geo();
             int x = b.X + 2;
-            if (viewColumn == TreeColumn(row.m_table))
+            if (col == row.m_table.VisibleColumns()[TreeColumn(row.m_table)])
             {
                 x += row.m_level * Indent;
                 if (m_hierarchical && row.m_table.ChildTables.Count > 0)
@@ -1685,7 +1713,7 @@ namespace Janus.Windows.GridEX
                 e.Graphics.FillRectangle(br, b);
             if (cell != null)
             {
-                Geo geo = Layout(row, col, e.ColumnIndex, b);
+                Geo geo = Layout(row, col, b);
                 if (!geo.Glyph.IsEmpty)
                     DrawGlyph(e.Graphics, geo.Glyph, row.Expanded);
                 if (!geo.Check.IsEmpty)
@@ -1785,7 +1813,7 @@ namespace Janus.Windows.GridEX
                 }
             }
             GridEXColumn col = ColumnAt(row, e.ColumnIndex);
-            Geo geo = col == null || row.RowType != RowType.Record ? new Geo() : Layout(row, col, e.ColumnIndex, b);
+            Geo geo = col == null || row.RowType != RowType.Record ? new Geo() : Layout(row, col, b);
             Rectangle g2 = geo.Glyph;
             g2.Inflate(4, 4);
             if (e.Button == MouseButtons.Left && !geo.Glyph.IsEmpty && g2.Contains(p))
