@@ -9,7 +9,7 @@ using SelsaRen.Common.DependencyViewer.Shared;
 
 namespace SelsaRen.Common.DependencyViewer.UI
 {
-    public class DependencyViewer : UserControl
+    public class DependencyViewer : UserControl, IMessageFilter
     {
         public class Relation
         {
@@ -72,13 +72,37 @@ namespace SelsaRen.Common.DependencyViewer.UI
                 if (ItemMouseUp != null && m_shown.ContainsKey(e.Element.Key))
                     ItemMouseUp(this, new ItemMouseEventArgs(m_shown[e.Element.Key], e.Button));
             };
-            // Ctrl+wheel zooms; every wheel turn is passed on to the viewer's own MouseWheel.
+            // A plain wheel turn scrolls the drawing and is passed on to the viewer's own MouseWheel; Ctrl+wheel: PreFilterMessage.
             m_model.MouseWheel += delegate(object sender, MouseEventArgs e)
             {
-                if ((ModifierKeys & Keys.Control) != 0)
-                    Zoom = Zoom + (e.Delta > 0 ? 10f : -10f);
                 OnMouseWheel(e);
             };
+        }
+
+        // Ctrl+wheel over the drawing zooms whichever control has the focus (the form moves it away when Ctrl goes down).
+        public bool PreFilterMessage(ref Message m)
+        {
+            const int WM_MOUSEWHEEL = 0x020A;
+            if (m.Msg != WM_MOUSEWHEEL || (ModifierKeys & Keys.Control) == 0 || !m_model.Visible
+                || !m_model.RectangleToScreen(m_model.ClientRectangle).Contains(MousePosition))
+                return false;
+            int delta = (short)((long)m.WParam >> 16);
+            Zoom = Zoom + (delta > 0 ? 10f : -10f);
+            Point p = PointToClient(MousePosition);
+            OnMouseWheel(new MouseEventArgs(MouseButtons.None, 0, p.X, p.Y, delta));
+            return true;
+        }
+
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            Application.AddMessageFilter(this);
+        }
+
+        protected override void OnHandleDestroyed(EventArgs e)
+        {
+            Application.RemoveMessageFilter(this);
+            base.OnHandleDestroyed(e);
         }
 
         public Model DependencyViewerDiagram
