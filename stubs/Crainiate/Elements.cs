@@ -30,8 +30,11 @@ namespace Crainiate.ERM4
             get { return m_selected; }
             set
             {
+                bool selecting = value && !m_selected;
                 m_selected = value;
                 Redraw();
+                if (selecting && Model != null)
+                    Model.OnSelected(this);
             }
         }
 

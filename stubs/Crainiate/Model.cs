@@ -169,6 +169,13 @@ namespace Crainiate.ERM4
                 handler(this, new ElementEventArgs(element, button));
         }
 
+        // A shape the program selects reports its selection at once; the pressed one reports it at mouse-up.
+        internal void OnSelected(Element element)
+        {
+            if (element != m_pressed)
+                Raise(ElementSelected, element, MouseButtons.None);
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
@@ -189,9 +196,9 @@ namespace Crainiate.ERM4
                 foreach (Shape s in m_shapes.Values)
                     s.Selected = false;
             }
+            m_pressed = hit;
             if (hit != null)
                 hit.Selected = true;
-            m_pressed = hit;
         }
 
         // A click reports the element's mouse-up first, then its selection.

@@ -267,9 +267,9 @@ namespace SelsaRen.Common.DependencyViewer.UI
             Shape shape = item == null ? null : m_model.Shapes[item.Key] as Shape;
             if (shape == null || !shape.Visible)
                 return;
+            // The found shape stays selected if it was, so an unchanged selection is not reported again.
             foreach (Shape s in m_model.Shapes.Values)
-                s.Selected = false;
-            shape.Selected = true;
+                s.Selected = s == shape;
             ViewPort.CenterOn(m_model, new PointF(shape.Bounds.X + shape.Bounds.Width / 2, shape.Bounds.Y + shape.Bounds.Height / 2));
         }
 
