@@ -629,10 +629,10 @@ namespace SelsaRen.Clean.Forms
                         if (item.SchemaItem.Server.ToLower(CultureInfo.CurrentUICulture) != m_viewer.DepCollection.Server.ToLower(CultureInfo.CurrentUICulture) ||
                             item.SchemaItem.Database.ToLower(CultureInfo.CurrentUICulture) != m_viewer.DepCollection.Database.ToLower(CultureInfo.CurrentUICulture))
                         {
-                            sDbName = m_viewer.DepCollection.Database;
+                            sDbName = item.SchemaItem.Database;
                             if (item.SchemaItem.Server.ToLower(CultureInfo.CurrentUICulture) != m_viewer.DepCollection.Server.ToLower(CultureInfo.CurrentUICulture))
                             {
-                                sServerName = m_viewer.DepCollection.Server;
+                                sServerName = item.SchemaItem.Server;
                             }
                         }
                         string fullName = Utilities.GetFullName(sServerName, sDbName, sSchema, objectName);
