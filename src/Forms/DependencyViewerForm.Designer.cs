@@ -1167,7 +1167,7 @@ namespace SelsaRen.Clean.Forms
             // 
             // GroupRows1
             // 
-            this.GroupRows1.Checked = Janus.Windows.UI.InheritableBoolean.False;
+            this.GroupRows1.Checked = Janus.Windows.UI.InheritableBoolean.True;
             this.GroupRows1.Key = "GroupRows";
             this.GroupRows1.Name = "GroupRows1";
             // 

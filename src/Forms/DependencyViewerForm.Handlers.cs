@@ -33,8 +33,8 @@ namespace SelsaRen.Clean.Forms
 
         private void mbtGroupRows1_Click(object sender, EventArgs e)
         {
-            // Follows the grid, not the menu's initial check mark; checking the menu instance
-            // checks every command with the GroupRows key.
+            // Follows the grid; checking the menu instance checks every command with the
+            // GroupRows key.
             GroupRows1.IsChecked = gexObjects.RootTable.Groups.Count == 0;
             cmgObjectBrowser_CommandClick(sender, new Janus.Windows.UI.CommandBars.CommandEventArgs(GroupRows));
         }
