@@ -371,7 +371,9 @@ namespace SelsaRen.Clean.Forms
 
             foreach (ItemStencil type in Enum.GetValues(typeof(ItemStencil)))
             {
-                // The Default stencil is never offered as a choice in any combo box.
+                // The Default stencil is never offered as a choice in any combo box. Circle is left
+                // out because its name is "Ellipse", which Add would reject as a duplicate, and Table
+                // because the table combo box already lists it first.
                 if (type == ItemStencil.Default || type == ItemStencil.Table || type == ItemStencil.Circle)
                     continue;
 

@@ -260,8 +260,10 @@ namespace SelsaRen.Clean.Forms
 					return "RoundedRectangle";
 				case ItemStencil.TopTriangle:
 					return "TopTriangle";
+				case ItemStencil.Table:
+					return "Table";
 			}
-			if (shape == ItemStencil.Table) return "Table"; throw new ArgumentException("Unknown shape:" + shape.ToString());
+			throw new ArgumentException("Unknown shape:" + shape.ToString());
 		}
 
 		/// <summary>
@@ -292,8 +294,10 @@ namespace SelsaRen.Clean.Forms
 					return ItemStencil.RoundedRectangle;
 				case "TopTriangle":
 					return ItemStencil.TopTriangle;
+				case "Table":
+					return ItemStencil.Table;
 				default:
-					if (shape == "Table") return ItemStencil.Table; throw new ArgumentException("Unknown shape:" + shape.ToString());
+					throw new ArgumentException("Unknown shape:" + shape.ToString());
 			}
 		}
 

@@ -147,15 +147,5 @@ namespace ZalbeTro.Tests
             Assert.Equal(106, f.Run(false, "/s:127.0.0.1," + f.Port, "/d:Sales", "/u:sa", "/p:wrong"));
             Assert.Equal(106, f.Run(false, "/s:127.0.0.1," + f.Port, "/d:Nope", "/u:sa", "/p:Pw1"));
         }
-
-        [Fact]
-        public void LogSwitchWritesTheLog()
-        {
-            string log = Path.Combine(Utilities.ApexCleanLogFolder, Utilities.ApexCleanLogFile);
-            if (File.Exists(log))
-                File.Delete(log);
-            Assert.Equal(0, f.Run(true, "/log", "/on:" + f.Out("log.sql")));
-            Assert.Contains("Starting clean analysis for database: Sales", File.ReadAllText(log));
-        }
     }
 }

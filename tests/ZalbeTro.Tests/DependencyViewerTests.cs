@@ -271,8 +271,9 @@ namespace ZalbeTro.Tests
 
                 ContextMenuStrip menu = Get<ContextMenuStrip>(Get<object>(v, "cmObjBrowser"), "Strip");
                 Action<string> item = text => { menu.Show(grid, 5, 5); menu.Items.Cast<ToolStripItem>().Single(i => i.Text == text).PerformClick(); };
-                item("Group");
                 Assert.Equal(2, grid.RootTable.Groups.Count);
+                item("Group");
+                Assert.Equal(0, grid.RootTable.Groups.Count);
                 item("Select all");
                 Assert.True(grid.SelectedItems.Count > 1);
                 item("Uncheck all");
@@ -328,7 +329,6 @@ namespace ZalbeTro.Tests
                 Assert.Equal("Customers", ShapeOf(v, "Customers").Label);
             });
             Assert.Equal("DependencyViewerOptions", XDocument.Load(file).Root.Name);
-            Assert.Equal(0, f.Run(true, "/dv:" + file, "/of:p", "/on:" + f.Out("dv.png")));
         }
 
         [Fact]

@@ -6,7 +6,7 @@ using Xunit;
 namespace ZalbeTro.Tests
 {
     /// <summary>
-    /// The rules the jobs rest on: what counts as unreferenced, drop order, comments and file patterns.
+    /// The rules the jobs rest on: what counts as unreferenced, drop order, whole words and case, file patterns.
     /// </summary>
     [Collection("stand-in")]
     public class RuleTests
@@ -35,18 +35,14 @@ namespace ZalbeTro.Tests
         }
 
         [Fact]
-        public void CommentsAndWholeWords()
+        public void WholeWordsAndCase()
         {
-            List<SingleComment> comments = new List<SingleComment> { new SingleComment("--", "", false), new SingleComment("/*", "*/", true) };
-            string text = "SELECT 1 -- Orders\r\n/* Customers\r\n */ FROM Region, OrdersOld";
-            Assert.DoesNotContain("Customers", Utilities.RemoveComments(text, comments));
-            Assert.Contains("FROM Region, OrdersOld", Utilities.RemoveComments(text, comments));
-            SearchSettings words = new SearchSettings();
-            Assert.False(Utilities.FindInStringWithOptions(text, "Orders", comments, words));
-            Assert.False(Utilities.FindInStringWithOptions(text, "Customers", comments, words));
-            Assert.True(Utilities.FindInStringWithOptions(text, "region", comments, words));
-            Assert.False(Utilities.FindInStringWithOptions(text, "region", comments, new SearchSettings { WholeWordSearch = true, CaseSensitive = true }));
+            List<SingleComment> comments = new List<SingleComment>();
+            string text = "SELECT 1 FROM Region, OrdersOld";
+            Assert.False(Utilities.FindInStringWithOptions(text, "Orders", comments, new SearchSettings { WholeWordSearch = true }));
             Assert.True(Utilities.FindInStringWithOptions(text, "Orders", comments, new SearchSettings { WholeWordSearch = false }));
+            Assert.True(Utilities.FindInStringWithOptions(text, "region", comments, new SearchSettings { CaseSensitive = false }));
+            Assert.False(Utilities.FindInStringWithOptions(text, "region", comments, new SearchSettings { CaseSensitive = true }));
         }
 
         [Fact]

@@ -107,13 +107,19 @@ namespace SelsaRen.Clean.Classes.Engine
             }
             catch (SelsaRen.Common.Scripting.NotEnoughRightsException ee)
             {
-                if (progressInfo != null) progressInfo.ReportError(@"Error", ee.Message); else CleanCommon.ShowWarningSupportConsole(ee.Message);
+                if (progressInfo != null)
+                    progressInfo.ReportError(@"Error", ee.Message);
+                else
+                    CleanCommon.ShowWarningSupportConsole(ee.Message);
                 Logger.Info("Analysis finished with error");
                 Logger.Exception(ee);
             }
             catch (System.Data.SqlClient.SqlException se)
             {
-                if (progressInfo != null) progressInfo.ReportError(@"Error", se.Message); else CleanCommon.ShowWarningSupportConsole(se.Message);
+                if (progressInfo != null)
+                    progressInfo.ReportError(@"Error", se.Message);
+                else
+                    CleanCommon.ShowWarningSupportConsole(se.Message);
                 Logger.Info("Analysis finished with error");
                 Logger.Exception(se);
             }

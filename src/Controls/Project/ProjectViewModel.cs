@@ -50,7 +50,7 @@ namespace SelsaRen.Clean.Controls.Project
         public event PropertyChangedEventHandler PropertyChanged;
 
         // The panel captions are bound to these properties; Mono's data binding follows only the
-        // <Property>Changed events.
+        // <Property>Changed events, and subscribes to them by name (no line here does).
         public event EventHandler ChildrenPanelCaptionChanged;
         public event EventHandler ParentPanelCaptionChanged;
         public event EventHandler DependenciesPanelCaptionChanged;

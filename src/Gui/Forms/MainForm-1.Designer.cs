@@ -486,7 +486,7 @@ namespace SelsaRen.Clean.Gui.Forms
             this.rbnGroupResults.SuperTipSettings.ImageListProvider = this.rbnGroupResults;
             this.rbnGroupResults.Text = "Results";
             Janus.Windows.Ribbon.ButtonCommand btnGraph = new Janus.Windows.Ribbon.ButtonCommand { Key = "btnGraph", Name = "btnGraph", Text = "Reference graph" };
-            btnGraph.Click += (s, e) => { using (SelsaRen.Clean.Forms.GraphForm graphForm = new SelsaRen.Clean.Forms.GraphForm(CurrentProject.DatabaseInfo)) graphForm.ShowDialog(this); };
+            btnGraph.Click += new Janus.Windows.Ribbon.CommandEventHandler(this.btnGraph_Click);
             this.rbnGroupResults.Commands.Add(btnGraph);
             // 
             // btnRefresh

@@ -403,6 +403,14 @@ namespace SelsaRen.Clean.Gui.Forms
             btnGroupByObjectType.Checked = m_wizardControl.MainGrid.GroupByObjectType;
         }
 
+        private void btnGraph_Click(object sender, CommandEventArgs e)
+        {
+            using (GraphForm graphForm = new GraphForm(CurrentProject.DatabaseInfo))
+            {
+                graphForm.ShowDialog(this);
+            }
+        }
+
         private void btnHelp_Click(object sender, CommandEventArgs e)
         {
             ShowContextHelp();
@@ -802,6 +810,7 @@ namespace SelsaRen.Clean.Gui.Forms
                 }
                 project.OpenProjectFromFile(fileName);
                 project.SetRecentProjects(CleanCommon.RootOptions.RecentFiles);
+                CleanCommon.RootOptions.StartupAction = StartupActionType.None;
                 CleanCommon.RootOptions.SynchronizeRecentList(project.RecentProjects);
                 CleanCommon.SaveOptions();
                 // Only a project that has never been saved starts dirty. One opened from disk is

@@ -3,9 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Reflection;
-using System.Windows.Forms;
 using Microsoft.Win32;
-using SelsaRen.Common.Cli;
 
 namespace SelsaRen.Common.Misc
 {
@@ -21,7 +19,7 @@ namespace SelsaRen.Common.Misc
 
         /// <summary>
         /// Checks the runtime (.NET Framework 4.8, or Mono 5.4 or later) and GDI+ when checkRuntime is set;
-        /// with showMessage, tells the user what is missing. True when nothing is missing.
+        /// Message tells what is missing (the caller shows it). True when nothing is missing.
         /// </summary>
         public static bool CheckPreReqs(bool checkRuntime, bool showMessage)
         {
@@ -55,13 +53,6 @@ namespace SelsaRen.Common.Misc
             }
 
             Message = missing.Count == 0 ? string.Empty : "This program needs: " + string.Join(", ", missing.ToArray()) + ".";
-            if (missing.Count > 0 && showMessage)
-            {
-                if (ComConsole.Initialized)
-                    Console.Error.WriteLine(Message);
-                else
-                    MessageBox.Show(Message, ProductInfo.Instance.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-            }
             return missing.Count == 0;
         }
 
