@@ -6,10 +6,10 @@ using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using SelsaRen.Clean;
 using SelsaRen.Clean.Classes;
-using SelsaRen.Clean.Classes.Engine;
 using SelsaRen.Clean.Classes.Project;
 using SelsaRen.Clean.Controls.Project;
 using SelsaRen.Clean.Forms;
+using SelsaRen.Clean.Gui.Forms;
 using SelsaRen.Common.UI.Controls;
 using Xunit;
 
@@ -17,25 +17,26 @@ namespace ZalbeTro.Tests
 {
     /// <summary>
     /// One test per main-window job (settings dialog, results, panels, refresh and edit, save and
-    /// open), each through the classes MainForm joins; run under Xvfb.
+    /// open), each through the settings dialog and a MainForm's own analysis and refresh; run under Xvfb.
     /// </summary>
     [Collection("stand-in")]
     public class WindowJobTests : IDisposable
     {
         readonly StandInFixture f;
-        readonly Form m_host = new Form();
+        readonly MainForm m_window;
 
         public WindowJobTests(StandInFixture fixture)
         {
             f = fixture;
             typeof(Startup).GetField("s_guiMode", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, true);
             CleanCommon.RuntimeMode = true;
-            m_host.Show();
+            m_window = new MainForm();
+            m_window.Show();
         }
 
         public void Dispose()
         {
-            m_host.Dispose();
+            m_window.Dispose();
             typeof(Startup).GetField("s_guiMode", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
         }
 
@@ -58,17 +59,22 @@ namespace ZalbeTro.Tests
             }
         }
 
-        // As StartAnalysis: the analysis, the stored checks put back, the results view built.
+        // The main window's own StartAnalysis on the project: the results view it builds.
         AxProject Analyse(CleanProject project)
         {
-            Assert.True(CleanEngine.Analyze(project, null));
-            project.RestoreSelection();
-            AxProject view = new AxProject();
-            view.ControlInitialize(new ProjectViewModel(project));
-            view.Dock = DockStyle.Fill;
-            m_host.Controls.Clear();
-            m_host.Controls.Add(view);
-            return view;
+            m_window.CurrentProject = project;
+            Assert.True((bool)Call("StartAnalysis"));
+            return View();
+        }
+
+        object Call(string method, params object[] args)
+        {
+            return typeof(MainForm).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(m_window, args);
+        }
+
+        AxProject View()
+        {
+            return (AxProject)typeof(MainForm).GetField("m_wizardControl", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(m_window);
         }
 
         static T[] All<T>(Control parent)
@@ -150,8 +156,8 @@ namespace ZalbeTro.Tests
             AxProject view = NewAnalysedProject();
             CleanProject project = view.Model.Project;
             view.MainGrid.CheckAll(false);
-            project.StoreSelection();
-            Assert.Equal(0, Analyse(project).CheckedObjectsCount);
+            Call("btnRefresh_Click", null, null);
+            Assert.Equal(0, View().CheckedObjectsCount);
 
             project.IncludeTransactionHandling = false;
             project.ObjectCollections[SqlObjectType.Procedure].Analyze = false;
