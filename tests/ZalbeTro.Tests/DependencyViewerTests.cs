@@ -296,6 +296,20 @@ namespace ZalbeTro.Tests
         }
 
         [Fact]
+        public void DependenciesPanelNamesTheOtherDatabase()
+        {
+            m_project.ExternalDatabases.Add("Reports");
+            Assert.True(CleanEngine.Analyze(m_project, null));
+            Viewer("ExtTable", v =>
+            {
+                GridEX grid = Get<GridEX>(v, "gexObjects");
+                Assert.True(grid.Find(grid.RootTable.Columns["Name"], ConditionOperator.Equal, "ExtTable", -1, 1));
+                TreeNode children = Get<TreeView>(v, "tvDeps").Nodes.Cast<TreeNode>().Single(n => n.Text == "Children");
+                Assert.Equal("Reports.dbo.vExt", children.Nodes[0].Text);
+            });
+        }
+
+        [Fact]
         public void OptionsDialogPagesButtonsAndOptionsFile()
         {
             string file = f.Out("dv-options.xml");
