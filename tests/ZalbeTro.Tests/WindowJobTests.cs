@@ -11,6 +11,7 @@ using SelsaRen.Clean.Controls.Project;
 using SelsaRen.Clean.Forms;
 using SelsaRen.Clean.Gui.Forms;
 using SelsaRen.Common.UI.Controls;
+using SelsaRen.Common.UI.Forms;
 using Xunit;
 
 namespace ZalbeTro.Tests
@@ -156,6 +157,23 @@ namespace ZalbeTro.Tests
             AxProject view = NewAnalysedProject();
             CleanProject project = view.Model.Project;
             view.MainGrid.CheckAll(false);
+            Call("btnRefresh_Click", null, null);
+            Assert.Equal(0, View().CheckedObjectsCount);
+
+            // A refresh that fails half-way (an external database that is not there) keeps the marks.
+            project.ExternalDatabases.Add("Nope");
+            using (Timer close = new Timer { Interval = 100 })
+            {
+                close.Tick += delegate
+                {
+                    Button button = Application.OpenForms.OfType<ProgressBarForm>().SelectMany(p => All<Button>(p)).FirstOrDefault(b => b.Text == "Close");
+                    if (button != null)
+                        button.PerformClick();
+                };
+                close.Start();
+                Call("btnRefresh_Click", null, null);
+            }
+            project.ExternalDatabases.Clear();
             Call("btnRefresh_Click", null, null);
             Assert.Equal(0, View().CheckedObjectsCount);
 
