@@ -1319,15 +1319,7 @@ namespace Janus.Windows.GridEX
                             ApplyFilterRow();
                         }
                     };
-                    cb.Leave += commit;
-                    cb.KeyDown += delegate(object s, KeyEventArgs e)
-                    {
-                        if (e.KeyCode == Keys.Enter)
-                        {
-                            commit(s, e);
-                            e.Handled = true;
-                        }
-                    };
+                    CommitOnEnterOrLeave(cb, commit);
                     c = cb;
                 }
                 else
@@ -1343,15 +1335,7 @@ namespace Janus.Windows.GridEX
                             ApplyFilterRow();
                         }
                     };
-                    tb.Leave += commit;
-                    tb.KeyDown += delegate(object s, KeyEventArgs e)
-                    {
-                        if (e.KeyCode == Keys.Enter)
-                        {
-                            commit(s, e);
-                            e.Handled = true;
-                        }
-                    };
+                    CommitOnEnterOrLeave(tb, commit);
                     c = tb;
                 }
                 c.Tag = i;
@@ -1374,6 +1358,20 @@ namespace Janus.Windows.GridEX
             cb.SelectedIndex = selected;
             if (selected == 0 && value != null)
                 cb.Text = GridData.Format(value);
+        }
+
+        // A typed filter value is taken on Enter and on leaving the box.
+        private static void CommitOnEnterOrLeave(Control box, EventHandler commit)
+        {
+            box.Leave += commit;
+            box.KeyDown += delegate(object s, KeyEventArgs e)
+            {
+                if (e.KeyCode == Keys.Enter)
+                {
+                    commit(s, e);
+                    e.Handled = true;
+                }
+            };
         }
 
         private void LayoutFilterPanel()
