@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using SelsaRen.Clean.Classes;
 using SelsaRen.Clean.Classes.Options;
 using SelsaRen.Clean.Properties;
 using SelsaRen.Common.Metro;
@@ -43,15 +44,7 @@ namespace SelsaRen.Clean.Forms
             Controls.Add(grid);
             grid.BringToFront();
 
-            Button btnOk = new Button { Text = GuiStrings.OK };
-            Button btnCancel = new Button { Text = GuiStrings.Cancel, DialogResult = DialogResult.Cancel };
-            btnOk.Click += btnOk_Click;
-            FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.RightToLeft, Padding = new Padding(6) };
-            buttons.Controls.Add(btnCancel);
-            buttons.Controls.Add(btnOk);
-            usrBottomBar.Controls.Add(buttons);
-            AcceptButton = btnOk;
-            CancelButton = btnCancel;
+            AcceptButton = CleanDialogHelper.AddOkCancel(this, usrBottomBar, btnOk_Click);
 
             txtStart.Text = comment.StartComment;
             txtEnd.Text = comment.EndComment;

@@ -62,14 +62,7 @@ namespace SelsaRen.Clean.Forms
             Controls.Add(content);
             content.BringToFront();
 
-            Button btnOk = new Button { Text = GuiStrings.OK };
-            Button btnCancel = new Button { Text = GuiStrings.Cancel, DialogResult = DialogResult.Cancel };
-            btnOk.Click += btnOk_Click;
-            FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.RightToLeft, Padding = new Padding(6) };
-            buttons.Controls.Add(btnCancel);
-            buttons.Controls.Add(btnOk);
-            usrBottomBar.Controls.Add(buttons);
-            CancelButton = btnCancel;
+            CleanDialogHelper.AddOkCancel(this, usrBottomBar, btnOk_Click);
         }
 
         /// <summary>

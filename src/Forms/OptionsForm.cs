@@ -43,15 +43,7 @@ namespace SelsaRen.Clean.Forms
             header.BringToFront();
             usrGeneral.Options = m_options;
 
-            Button btnOk = new Button { Text = GuiStrings.OK };
-            Button btnCancel = new Button { Text = GuiStrings.Cancel, DialogResult = DialogResult.Cancel };
-            btnOk.Click += btnOk_Click;
-            FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.RightToLeft, Padding = new Padding(6) };
-            buttons.Controls.Add(btnCancel);
-            buttons.Controls.Add(btnOk);
-            usrBottomBar.Controls.Add(buttons);
-            AcceptButton = btnOk;
-            CancelButton = btnCancel;
+            AcceptButton = CleanDialogHelper.AddOkCancel(this, usrBottomBar, btnOk_Click);
         }
 
         private void btnOk_Click(object sender, EventArgs e)

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using SelsaRen.Clean.Classes;
 using SelsaRen.Clean.Classes.Project;
 using SelsaRen.Clean.Classes.ViewModel;
 using SelsaRen.Clean.Controls.Classes;
@@ -48,14 +49,7 @@ namespace SelsaRen.Clean.Forms
             Controls.Add(tabs);
             tabs.BringToFront();
 
-            Button btnOk = new Button { Text = GuiStrings.OK };
-            Button btnCancel = new Button { Text = GuiStrings.Cancel, DialogResult = DialogResult.Cancel };
-            btnOk.Click += btnOk_Click;
-            FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.RightToLeft, Padding = new Padding(6) };
-            buttons.Controls.Add(btnCancel);
-            buttons.Controls.Add(btnOk);
-            usrBottomBar.Controls.Add(buttons);
-            CancelButton = btnCancel;
+            CleanDialogHelper.AddOkCancel(this, usrBottomBar, btnOk_Click);
         }
 
         private void btnOk_Click(object sender, EventArgs e)
