@@ -1531,9 +1531,9 @@ namespace Janus.Windows.GridEX
                 return null;
             if (row.m_table == m_root)
                 return m_view.Columns[viewColumn].Tag as GridEXColumn;
-            // A child table's columns start under the parent's first column that is not a check box.
+            // A child table's first column that is not a check box stands under the parent's.
             List<GridEXColumn> cols = row.m_table.VisibleColumns();
-            int i = viewColumn - TreeColumn(m_root);
+            int i = viewColumn - TreeColumn(m_root) + TreeColumn(row.m_table);
             return i >= 0 && i < cols.Count ? cols[i] : null;
         }
 
