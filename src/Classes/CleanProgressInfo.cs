@@ -70,7 +70,8 @@ namespace SelsaRen.Clean.Classes
         {
             // Any text containing the parse-script step marker is replaced by one fixed message,
             // so per-script step texts all show the same wording.
-            m_progressBar.SetStepProgress(text.Contains(GuiStrings.ParseDatabaseStepParseScript) ? GuiStrings.ParsingDatabaseObjects : text);
+            if (!m_progressBar.IsDisposed)
+                m_progressBar.SetStepProgress(text.Contains(GuiStrings.ParseDatabaseStepParseScript) ? GuiStrings.ParsingDatabaseObjects : text);
         }
 
         /// <summary>
@@ -221,9 +222,10 @@ namespace SelsaRen.Clean.Classes
 
         private void SetProgress()
         {
-            // Unlike the public step methods, this does not check IsDisposed, so SetTo or Inc
-            // after the form closes reaches a disposed form.
-            m_progressBar.SetStepProgress(m_externalProgress);
+            // Like the public step methods, this checks IsDisposed, so SetTo or Inc after the
+            // form closes is ignored.
+            if (!m_progressBar.IsDisposed)
+                m_progressBar.SetStepProgress(m_externalProgress);
         }
 		#endregion
 
