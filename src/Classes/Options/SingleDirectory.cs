@@ -52,9 +52,10 @@ namespace SelsaRen.Clean.Classes.Options
             ClonedOptionsSingleDirectory = clone;
 
             AllFilesSelected = clone.AllFilesSelected;
-            // Copies the clone's selection, which resets AllFilesSelected; a null list would set
-            // it back to true.
+            // Copies the clone's selection, which resets AllFilesSelected, so the flag is copied
+            // again after it.
             SetFileSelectedList(clone.FileSelectedList);
+            AllFilesSelected = clone.AllFilesSelected;
         }
 
         public SingleDirectory()
