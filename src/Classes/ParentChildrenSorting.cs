@@ -33,9 +33,9 @@ namespace SelsaRen.Clean.Classes
             if (string.IsNullOrEmpty(strB))
                 return 1;
 
-            // A non-numeric first value becomes -1 and a non-numeric second value becomes 1, so
-            // the order depends on argument position. Example: "x" against "0" gives -1, but "0"
-            // against "x" also gives -1.
+            // A non-numeric value becomes -1 whichever argument it is, so the order does not
+            // depend on argument position. Example: "x" against "0" gives -1, and "0"
+            // against "x" gives 1.
             int intA = 0;
             // try to parse the input string to an int
             if (!int.TryParse(strA, out intA))
@@ -44,7 +44,7 @@ namespace SelsaRen.Clean.Classes
             int intB = 0;
             // try to parse the input string to an int
             if (!int.TryParse(strB, out intB))
-                intB = 1;
+                intB = -1;
 
             if (intA > intB)
                 return 1;
