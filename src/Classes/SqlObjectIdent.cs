@@ -93,8 +93,10 @@ namespace SelsaRen.Clean.Classes
 			if (obj == null || val == null)
 				return -1;
 
-			// Whether keys are used depends only on this instance's key. Comparing a keyed object
-			// with a keyless one can therefore give results that are not symmetric.
+			// Keys are used only when both sides have one. A keyed object sorts before a keyless
+			// one, so the result is the same in either order.
+			if (string.IsNullOrEmpty(m_key) != string.IsNullOrEmpty(val.m_key))
+				return string.IsNullOrEmpty(m_key) ? 1 : -1;
 			if (string.IsNullOrEmpty(m_key))
 			{
 				// If either side has no owner, owner is left out, so "dbo.T" equals an ownerless
@@ -130,9 +132,11 @@ namespace SelsaRen.Clean.Classes
 		/// </summary>
 		public override int GetHashCode()
 		{
-			// The hash uses type, owner and name with case preserved. Objects that are equal by
-			// key or by ignoring case can therefore hash differently.
-			return (SqlObjectType + Owner + Name).GetHashCode();
+			// The hash uses the key when there is one, else type and name ignoring case, matching
+			// the comparison used by CompareTo.
+			if (!string.IsNullOrEmpty(m_key))
+				return StringComparer.CurrentCulture.GetHashCode(m_key);
+			return StringComparer.OrdinalIgnoreCase.GetHashCode(string.Format(CultureInfo.InvariantCulture, "{0}.{1}", SqlObjectType, Name));
 		}
 	}
 }
