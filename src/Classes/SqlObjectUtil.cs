@@ -1503,6 +1503,12 @@ namespace SelsaRen.Clean.Classes
                 case SqlObjClass.SymmetricKey:
                     return "SK";
 
+                case SqlObjClass.User:
+                    return "SO";
+
+                case SqlObjClass.Certificate:
+                    return "CE";
+
                 case SqlObjClass.SequenceNumber:
                     return "SE";
 
@@ -2148,6 +2154,7 @@ namespace SelsaRen.Clean.Classes
                     return SqlObjectType.Key;
 
                 case "sqlserver":
+                case "sql server":
                     return SqlObjectType.SqlServer;
 
                 case "job":
@@ -2160,12 +2167,15 @@ namespace SelsaRen.Clean.Classes
                     return SqlObjectType.Operator;
 
                 case "backupdevice":
+                case "backup device":
                     return SqlObjectType.BackupDevice;
 
                 case "linkedserver":
+                case "linked server":
                     return SqlObjectType.LinkedServer;
 
                 case "serverrole":
+                case "server role":
                     return SqlObjectType.ServerRole;
 
                 case "permission":
