@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using Janus.Windows.GridEX;
@@ -214,18 +215,21 @@ namespace ZalbeTro.Tests
         {
             Window("Sales");
             string bat = f.Out("window.bat");
+            string folder = Directory.CreateDirectory(f.Out("batch out")).FullName;
             Click("btnSaveAsBatch", b =>
             {
                 Find<ComboBox>(b, c => c.Items.Contains("XML report")).SelectedIndex = (int)BatchOutputType.XmlReport;
                 Find<TextBox>(b, t => t.Text == "Report").Text = "batch";
-                Find<TextBox>(b, t => t.Text == m_window.CurrentProject.ProjectFolder).Text = f.Dir;
+                Find<TextBox>(b, t => t.Text == m_window.CurrentProject.ProjectFolder).Text = folder;
                 Press(b, "Save...");
             }, SaveAs(bat));
             string command = File.ReadAllText(bat).Trim();
             Assert.StartsWith("\"", command);
-            string[] args = command.Substring(command.IndexOf("\" ") + 2).Split(' ');
+            // Split as a command line is: a quoted part keeps its spaces and loses its quotes.
+            string[] args = Regex.Matches(command.Substring(command.IndexOf("\" ") + 2), "(?:[^\\s\"]+|\"[^\"]*\")+")
+                .Cast<Match>().Select(m => m.Value.Replace("\"", "")).ToArray();
             Assert.Equal(0, Startup.Main(args));
-            Assert.Equal("ZalbeTro", XDocument.Load(f.Out("batch.xml")).Root.Name);
+            Assert.Equal("ZalbeTro", XDocument.Load(Path.Combine(folder, "batch.xml")).Root.Name);
         }
 
         [Fact]

@@ -327,7 +327,7 @@ namespace SelsaRen.Clean.Classes.ViewModel
             // Path.Combine returns it unchanged and the folder is ignored.
             var fileName = Path.Combine(OutputFolder, fileNameWithExt);
 
-            return string.Format(OUTPUT_NAME, fileName);
+            return string.Format(OUTPUT_NAME, "\"" + fileName + "\"");
         }
 
         private string GetDefaultFileName()
@@ -376,7 +376,13 @@ namespace SelsaRen.Clean.Classes.ViewModel
 
             foreach (SingleDirectory directory in Project.DirectoryOptions)
             {
-                commDir.AppendFormat("{0} ", directory.Directory);
+                string dir = directory.Directory;
+                // A trailing backslash would escape the closing quote, so it is doubled.
+                if (dir != null && dir.EndsWith("\\"))
+                {
+                    dir += "\\";
+                }
+                commDir.AppendFormat("\"{0}\" ", dir);
             }
             
             if (commDir.Length > 0)
@@ -401,7 +407,7 @@ namespace SelsaRen.Clean.Classes.ViewModel
 
                 // The search settings are appended inside the folder list, so they only appear
                 // when at least one folder exists. For example, folders A and B with both flags
-                // give "/file_dir:A B /search_settings:w c ".
+                // give "/file_dir:"A" "B" /search_settings:w c ".
                 commDir.AppendFormat(SEARCH_SETTINGS, searchSettings);
             }
 
