@@ -53,6 +53,7 @@ namespace SelsaRen.Clean.Controls.Project
             // Only the style seen at initialization is stored; the field is never updated later,
             // so CheckPanelDockStyle always falls back to this first side.
             m_previousPanelDockStyle = panel.DockStyle;
+            m_previousPanelWidth = panel.Width;
             panel.DragLeave += panel_DragLeave;
         }
 
@@ -120,9 +121,8 @@ namespace SelsaRen.Clean.Controls.Project
 
             if (panel.DockState == PanelDockState.Floating)
             {
-                // The width is captured only while floating, so m_previousPanelWidth stays 0 until
-                // the panel has floated once, and a side-docked panel restored before that gets
-                // width 0.
+                // The width is captured while floating; until the panel has floated once, the
+                // width stored at initialization is used.
                 m_previousPanelWidth = panel.Width;
             }
         }
@@ -210,10 +210,9 @@ namespace SelsaRen.Clean.Controls.Project
             {
                 var obj = tvDeps.SelectedNode.Tag as SqlObject;
                 bool isParent = false;
-                // A node counts as a parent dependency only when the node shown just above it has
-                // the exact text "Parent". PrevVisibleNode is null for the first visible node,
-                // which makes this line throw.
-                if (tvDeps.SelectedNode.PrevVisibleNode.Text == "Parent")
+                // A node counts as a parent dependency only when it sits under the parent
+                // dependencies group.
+                if (tvDeps.SelectedNode.Parent == Model.ParentDepndencies)
                 {
                     isParent = true;
                 }
@@ -262,8 +261,14 @@ namespace SelsaRen.Clean.Controls.Project
                 var obj = tvDeps.SelectedNode.Tag as SqlObject;
                 if(obj != null)
                 {
-                    // A double click selects the object without the external-database check made
-                    // by SelectInMainGrid.
+                    // Objects from another database cannot be picked in the main grid, the same
+                    // as in SelectInMainGrid.
+                    if (IsExternal(obj))
+                    {
+                        MetroMessage.Info(GuiStrings.ObjectIsNotFromCurrentDatabaseBody);
+                        return;
+                    }
+
                     Model.MainCurrentSqlObject = obj;
 
                     var filter = new AxObjectFilter();
