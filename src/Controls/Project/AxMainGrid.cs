@@ -545,7 +545,7 @@ namespace SelsaRen.Clean.Controls.Project
 
         private void model_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            if (e.PropertyName == "MainCurrentSqlObject" && e.PropertyName == "CurrentColumnRow" && Model.CurrentColumnRow != null)
+            if (e.PropertyName == "CurrentColumnRow" && Model.CurrentColumnRow != null)
             {
                 foreach (GridEXRow childRow in gexMain.GetRow().GetChildRows())
                 {
