@@ -198,7 +198,10 @@ namespace SelsaRen.Clean.Controls.ProjectSettings
             }
 
             axLoadingObjects.Visible = false;
-            SetGridData(outParam.First, outParam.Second);
+            if (m_currentRow != null && object.Equals(m_currentRow.ObjectType, outParam.First.ObjectType))
+            {
+                SetGridData(outParam.First, outParam.Second);
+            }
         }
 
         /// <summary>
@@ -420,6 +423,7 @@ namespace SelsaRen.Clean.Controls.ProjectSettings
                 // ShowObjects for this type tries the load again.
                 if (count > MAX_ALLOWED_OBJECTS && IsHandleCreated)
                 {
+                    BeginInvoke(new MethodInvoker(delegate { axLoadingObjects.Visible = false; }));
                     return;
                 }
 
@@ -438,8 +442,19 @@ namespace SelsaRen.Clean.Controls.ProjectSettings
                     BeginInvoke(new ParameterizedThreadStart(EndRetireveDataSource), new SelsaRen.Clean.Classes.Tuple<SqlObjectCollectionWrapper, List<SqlObjectWrapper>>(wrapper, dataSource));
                 }
             }
-            catch
+            catch (ThreadAbortException)
             {
+            }
+            catch (Exception ex)
+            {
+                if (IsHandleCreated)
+                {
+                    BeginInvoke(new MethodInvoker(delegate
+                    {
+                        axLoadingObjects.Visible = false;
+                        MetroMessage.Warning(ex.Message, MessageBoxButtons.OK);
+                    }));
+                }
             }
         }
 
