@@ -536,7 +536,10 @@ namespace SelsaRen.Clean.Controls.ProjectSettings
             }
 
             SqlObjectCollectionWrapper row = GetCurrentTreeItem();
-            ReloadTreeSelection(row);
+            if (row != null)
+            {
+                ReloadTreeSelection(row);
+            }
         }
 
         private void IncrementProgress()
@@ -696,9 +699,9 @@ namespace SelsaRen.Clean.Controls.ProjectSettings
         /// <summary>
         /// Runs on the background thread. It counts objects of the type, stops early above the
         /// limit, reloads the project's list for the type, and wraps each object. It then hands the
-        /// type row and the wrapper list back to the UI thread through EndRetireveDataSource. Every
-        /// exception, including a thread abort, ends the load silently, and nothing is cached in
-        /// that case.
+        /// type row and the wrapper list back to the UI thread through EndRetireveDataSource. A
+        /// thread abort ends the load silently; any other exception is shown in the objects label.
+        /// Nothing is cached in either case.
         /// </summary>
         private void RetrieveDataSourceAsync(object param)
         {
@@ -756,10 +759,24 @@ namespace SelsaRen.Clean.Controls.ProjectSettings
                     });
                 }
             }
-            catch
+            catch (System.Threading.ThreadAbortException)
             {
 
             }
+            catch (Exception ex)
+            {
+                if (this.IsHandleCreated && !this.IsDisposed)
+                {
+                    this.BeginInvoke(new System.Threading.ParameterizedThreadStart(ShowLoadError), new object[] { ex.Message });
+                }
+            }
+        }
+
+        private void ShowLoadError(object param)
+        {
+            pbrStatus.Visible = false;
+            lblObjects.Visible = true;
+            lblObjects.Text = param as string;
         }
 
         private void SetColumnsVisibility(SqlObjectType objectType)
