@@ -1565,26 +1565,33 @@ td	{font-family: Verdana, Arial, 'MS Sans Serif';
 					if (string.IsNullOrEmpty(s))
 						continue;
 
-					FileInfo info = new FileInfo(s);
-
-					if (!info.Exists)
-						continue;
-
-					// Comments are stripped before searching so that names inside comments are not
-					// counted.
-					string content1 = System.IO.File.ReadAllText(s);
-
-					if (AnalyzeEvent != null)
-						AnalyzeEvent(string.Format(CultureInfo.InvariantCulture, "Analyzing file: {0}", s));
-
-                    string content = Utilities.RemoveComments(content1, comments);
-
-					foreach (KeyValuePair<SqlObjectType , SqlObjectCollection> pair in Project.ObjectCollections)
+					try
 					{
-						pair.Value.CountFileReferences(ref content, s, comments, searchSettings);
-					}
+						FileInfo info = new FileInfo(s);
 
-					ret = true;
+						if (!info.Exists)
+							continue;
+
+						// Comments are stripped before searching so that names inside comments are not
+						// counted.
+						string content1 = System.IO.File.ReadAllText(s);
+
+						if (AnalyzeEvent != null)
+							AnalyzeEvent(string.Format(CultureInfo.InvariantCulture, "Analyzing file: {0}", s));
+
+						string content = Utilities.RemoveComments(content1, comments);
+
+						foreach (KeyValuePair<SqlObjectType , SqlObjectCollection> pair in Project.ObjectCollections)
+						{
+							pair.Value.CountFileReferences(ref content, s, comments, searchSettings);
+						}
+
+						ret = true;
+					}
+					catch (Exception)
+					{
+						continue;
+					}
 				}
 				
 			}
@@ -1737,9 +1744,9 @@ td	{font-family: Verdana, Arial, 'MS Sans Serif';
 			List<SchemaItem> itemsToRemove = new List<SchemaItem>();
 			foreach (SchemaItem item in coll)
 			{
-				item.Visible = true;
 				if (item.ObjectType != null && IsExternalObject(item.Server, item.Database, dbInfo))
 				{
+					item.Visible = true;
 					if(DeleteItem(coll, dbInfo, item))
 						itemsToRemove.Add(item);
 				}
