@@ -96,15 +96,14 @@ namespace SelsaRen.Clean.Forms
                     // ms interval.
                     depOver.TimerRedraw = 100000000;
                     depOver.Flowchart = null;
-                    // Adding a null delegate leaves the ItemDisplaying invocation list unchanged,
-                    // so this line does not detach OnShow; each false assignment below adds OnShow
-                    // again.
-                    m_viewer.ItemDisplaying += null;
+                    // OnShow is detached here so the false assignment below can attach it again
+                    // exactly once.
+                    m_viewer.ItemDisplaying -= OnShow;
                 }
                 else
                 {
-                    // Every true/false cycle subscribes OnShow once more, so after n redraws the
-                    // handler runs n times per displayed item unless it is removed elsewhere.
+                    // OnShow was detached by the true assignment, so each true/false cycle leaves
+                    // it subscribed once.
                     m_viewer.ItemDisplaying += OnShow;
 
                     // Reattaching the overview can throw while the diagram is still being built;
