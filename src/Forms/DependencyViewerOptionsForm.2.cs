@@ -45,8 +45,8 @@ namespace SelsaRen.Clean.Forms
             opt.Shapes[(int)ItemType.Certificate] = GetShapeByName(cbxCertificatesShape.Text);
             opt.Shapes[(int)ItemType.Contract] = GetShapeByName(cbxContractShape.Text);
             opt.Shapes[(int)ItemType.EventNotification] = GetShapeByName(cbxENShape.Text);
-            opt.Shapes[(int)ItemType.ExternalDataSource] = GetShapeByName(cbxENShape.Text);
-            opt.Shapes[(int)ItemType.ExternalFileFormat] = GetShapeByName(cbxENShape.Text);
+            opt.Shapes[(int)ItemType.ExternalDataSource] = GetShapeByName(cbxExternalDataSourcesShape.Text);
+            opt.Shapes[(int)ItemType.ExternalFileFormat] = GetShapeByName(cbxExternalFileFormatsShape.Text);
             opt.Shapes[(int)ItemType.FilegroupConstraint] = GetShapeByName(cbxFCShape.Text);
             opt.Shapes[(int)ItemType.FTSL] = GetShapeByName(cbxFTSL.Text);
             opt.Shapes[(int)ItemType.MessageType] = GetShapeByName(cbxMTShape.Text);
@@ -83,8 +83,8 @@ namespace SelsaRen.Clean.Forms
             opt.ShapesColors[(int)ItemType.Certificate] = colorCertificatesShape.SelectedColor;
             opt.ShapesColors[(int)ItemType.Contract] = colorContractShape.SelectedColor;
             opt.ShapesColors[(int)ItemType.EventNotification] = colorENShape.SelectedColor;
-            opt.ShapesColors[(int)ItemType.ExternalDataSource] = colorENShape.SelectedColor;
-            opt.ShapesColors[(int)ItemType.ExternalFileFormat] = colorENShape.SelectedColor;
+            opt.ShapesColors[(int)ItemType.ExternalDataSource] = colorExtDataSourcesShape.SelectedColor;
+            opt.ShapesColors[(int)ItemType.ExternalFileFormat] = colorExternalFileFormatsShape.SelectedColor;
             opt.ShapesColors[(int)ItemType.FilegroupConstraint] = colorFCShape.SelectedColor;
             opt.ShapesColors[(int)ItemType.FTSL] = colorFTSLShape.SelectedColor;
             opt.ShapesColors[(int)ItemType.MessageType] = colorMTShape.SelectedColor;
@@ -122,8 +122,8 @@ namespace SelsaRen.Clean.Forms
             opt.ShapesTextColors[(int)ItemType.Certificate] = colorCertificatesText.SelectedColor;
             opt.ShapesTextColors[(int)ItemType.Contract] = colorContractText.SelectedColor;
             opt.ShapesTextColors[(int)ItemType.EventNotification] = colorENText.SelectedColor;
-            opt.ShapesTextColors[(int)ItemType.ExternalDataSource] = colorENText.SelectedColor;
-            opt.ShapesTextColors[(int)ItemType.ExternalFileFormat] = colorENText.SelectedColor;
+            opt.ShapesTextColors[(int)ItemType.ExternalDataSource] = colorExternalDataSourcesText.SelectedColor;
+            opt.ShapesTextColors[(int)ItemType.ExternalFileFormat] = colorExternalFileFormatsText.SelectedColor;
             opt.ShapesTextColors[(int)ItemType.FilegroupConstraint] = colorFCText.SelectedColor;
             opt.ShapesTextColors[(int)ItemType.FTSL] = colorFTSLText.SelectedColor;
             opt.ShapesTextColors[(int)ItemType.MessageType] = colorMTText.SelectedColor;
@@ -400,6 +400,8 @@ namespace SelsaRen.Clean.Forms
                 cbxCertificatesShape.Items.Add(sh);
                 cbxContractShape.Items.Add(sh);
                 cbxENShape.Items.Add(sh);
+                cbxExternalDataSourcesShape.Items.Add(sh);
+                cbxExternalFileFormatsShape.Items.Add(sh);
                 cbxFCShape.Items.Add(sh);
                 cbxFTSL.Items.Add(sh);
                 cbxMTShape.Items.Add(sh);

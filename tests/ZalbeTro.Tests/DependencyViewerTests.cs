@@ -322,11 +322,14 @@ namespace ZalbeTro.Tests
                     Get<CheckBox>(o, "cbShowOwner").Checked = false;
                     UIComboBox tables = Get<UIComboBox>(o, "cbxTableShape");
                     tables.SelectedIndex = tables.Items.IndexOf("Octagon");
+                    UIComboBox sources = Get<UIComboBox>(o, "cbxExternalDataSourcesShape");
+                    sources.SelectedIndex = sources.Items.IndexOf("Octagon");
                     Answer(() => Press(o, "Export..."), FileName(file, "Save"));
                     Press(o, "OK");
                 });
                 Assert.Equal(new[] { "Customers", "GetOrders", "Orders", "vOrders" }, Labels(v));
                 Assert.Equal(Crainiate.Diagramming.Stencil.Octagon, ShapeOf(v, "Orders").Stencil);
+                Assert.Equal(ItemStencil.Octagon, CleanCommon.RootOptions.DependencyViewerOption.Shapes[(int)ItemType.ExternalDataSource]);
 
                 Answer(() => Ribbon(v, "btnOptions"), o =>
                 {
