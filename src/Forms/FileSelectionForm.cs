@@ -102,6 +102,7 @@ namespace SelsaRen.Clean.Forms
 
         protected override void OnVisibleChanged(EventArgs e)
 		{
+			base.OnVisibleChanged(e);
 			if (Visible)
 			{
 				BoundData();
