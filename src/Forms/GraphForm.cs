@@ -248,6 +248,7 @@ namespace SelsaRen.Clean.Forms
             labelCount.Text = label1 + "/" + trailingSpace + label2;
 
             // Set the heights of the panels in the graph
+            panelAll.Dock = DockStyle.Bottom;
             if (maxCount > 0)
             {
                 // Multiply before dividing, because integer division first would truncate every
