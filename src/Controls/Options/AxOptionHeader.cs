@@ -80,7 +80,7 @@ namespace SelsaRen.Clean.Controls.Options
                     // pt.
                     using (Font boldFont = new Font(Font.FontFamily, 1.2f * Font.Size))
                     {
-                        TextRenderer.DrawText(e.Graphics, Description, boldFont, new Point(4, 8), MetroColorScheme.Fore);
+                        TextRenderer.DrawText(e.Graphics, Description, boldFont, new Point(Image != null ? Image.Width + 8 : 4, 8), MetroColorScheme.Fore);
                     }
                 } 
             }

@@ -89,7 +89,7 @@ namespace SelsaRen.Clean.Gui.Controls
                     using (Font font = new Font(Font.FontFamily, 1.2f * Font.Size))
                         TextRenderer.DrawText((IDeviceContext)e.Graphics, this.Description,
                             font,
-                            new Point(0, 8),
+                            new Point(Image != null ? Image.Width + 8 : 0, 8),
                             MetroColorScheme.Fore);
             }
         }
