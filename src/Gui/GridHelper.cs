@@ -311,9 +311,9 @@ namespace SelsaRen.Clean.Gui
                         {
                             value += row.Cells[col].Text;
                         }
-                        // Hashtable.Add throws on a duplicate key, so two selected records with
-                        // identical text in every column make this throw.
-                        m_selectedList.Add(value, value);
+                        // Two selected records with identical text in every column share one key,
+                        // so the indexer stores that key once.
+                        m_selectedList[value] = value;
                     }
                 }
             }
