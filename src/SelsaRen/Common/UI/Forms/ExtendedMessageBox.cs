@@ -406,6 +406,13 @@ namespace SelsaRen.Common.UI.Forms
         /// <param name="btns"></param>
         public void AddButtons(MessageBoxButtons btns)
         {
+            // The default OK button from the constructor is replaced by the requested set.
+            if (buttons.Count == 1)
+            {
+                btnOk.Click -= Btn_Click;
+                buttons.Clear();
+            }
+
             MessageBoxButtons button = btns;
             switch (button)
             {
