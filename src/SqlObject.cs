@@ -82,7 +82,7 @@ namespace SelsaRen.Clean
         private bool m_isFiltered;
         private bool m_selectedRealDrop = true;
         private bool m_selectedForViewerShow = true;
-        private bool? m_isEncrypted = false;
+        private bool? m_isEncrypted = null;
 
         private List<CleanColumnDependency> m_columns = new List<CleanColumnDependency>();
         private References m_refsFrom = new References();
@@ -183,8 +183,8 @@ namespace SelsaRen.Clean
         {
             get
             {
-                // m_isEncrypted starts as false, not null, so the scripting object is consulted
-                // only after UpdateInfo has reset it to null. The result is cached from then on.
+                // m_isEncrypted starts as null, so the scripting object is consulted on the first
+                // read and again after UpdateInfo has reset it to null. The result is cached from then on.
                 if (!m_isEncrypted.HasValue)
                 {
                     // Only commented objects that have a body can report encryption; every other
@@ -922,7 +922,7 @@ namespace SelsaRen.Clean
                             // is emitted.
                             foreach (KeyValuePair<string, string> member in role.Members)
                             {
-                                sqlDropStatement.AppendFormat("sp_droprolemember @rolename = {0}, @membername = {1}\n", objName, member.Value);
+                                sqlDropStatement.AppendFormat("EXEC sp_droprolemember @rolename = {0}, @membername = {1}\n", objName, member.Value);
                                 sqlDropStatement.AppendLine();
                             }
                         }
@@ -938,7 +938,7 @@ namespace SelsaRen.Clean
                 case SqlObjectType.FullTextCatalog:
                     if (DbVersion < 90)
                     {
-                        sqlDropStatement.AppendFormat("EXEC sp_fulltext_catalog '{0}', 'drop'", objName);
+                        sqlDropStatement.AppendFormat("EXEC sp_fulltext_catalog '{0}', 'drop'", Name.Replace("'", "''"));
                     }
                     else
                         sqlDropStatement.AppendFormat("DROP {0} {1}", typename, objName);
@@ -1200,22 +1200,22 @@ namespace SelsaRen.Clean
 						}
 					}
 
-                    refRow.Append(string.Format(CultureInfo.InvariantCulture, "<td rowspan={0} valign=top>", localRowSpanForParentsColumns));
+                    refRow.Append(string.Format(CultureInfo.InvariantCulture, "<td rowspan={0} valign=top>", Math.Max(1, localRowSpanForParentsColumns)));
                     refRow.Append("Parent");
                     refRow.Append("</td>");
 
-                    refRow.Append(string.Format(CultureInfo.InvariantCulture, "<td rowspan={0} valign=top>", localRowSpanForParentsColumns));
+                    refRow.Append(string.Format(CultureInfo.InvariantCulture, "<td rowspan={0} valign=top>", Math.Max(1, localRowSpanForParentsColumns)));
                     refRow.Append(wantProp.DependencyTypeString.ToString());
                     refRow.Append("</td>");
 
-                    refRow.Append(string.Format(CultureInfo.InvariantCulture, "<td rowspan={0} valign=top>", localRowSpanForParentsColumns));
+                    refRow.Append(string.Format(CultureInfo.InvariantCulture, "<td rowspan={0} valign=top>", Math.Max(1, localRowSpanForParentsColumns)));
                     if (objr[2].ToString().ToLower(CultureInfo.CurrentUICulture) == SqlObjectUtil.GetObjectTypeString(SqlObjectType.File).ToLower(CultureInfo.CurrentUICulture))
                         refRow.Append("Unknown");
                     else
                         refRow.Append(objr[2].ToString());
                     refRow.Append("</td>");
 
-                    refRow.Append(string.Format(CultureInfo.InvariantCulture, "<td rowspan={0} valign=top>", localRowSpanForParentsColumns));
+                    refRow.Append(string.Format(CultureInfo.InvariantCulture, "<td rowspan={0} valign=top>", Math.Max(1, localRowSpanForParentsColumns)));
 
                     string name = String.Empty;
 
