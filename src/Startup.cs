@@ -190,8 +190,6 @@ namespace SelsaRen.Clean
 					Logger.Level = LoggingLevel.Disabled;
 				}
 
-				Logger.Level = LoggingLevel.Fourth;
-
 				// reduce log file if log is enabled
 				if (Logger.Level == LoggingLevel.First)
 				{
@@ -281,7 +279,7 @@ namespace SelsaRen.Clean
 					    string strErrMsg = ErrorHandlingSupport.DisplayException(e, true, CleanCommon.RootOptions.XmlDataWithoutPasswords);
 					    Logger.Error(strErrMsg);
 					}
-					retVal = 100;
+					retVal = (int)CleanErrors.ErrorGeneral;
 				}
 			}
 
@@ -330,6 +328,11 @@ namespace SelsaRen.Clean
 					{
                         CleanCommon.ConsoleSupport.WriteLine(e.Message);
 						retVal = (int)cleanException.ErrCode;
+					}
+					else
+					{
+                        CleanCommon.ConsoleSupport.WriteLine(e.Message);
+						retVal = 100;
 					}
 				}
 				// in console mode release the console for sure here
