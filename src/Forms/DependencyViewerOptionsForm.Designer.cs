@@ -698,13 +698,13 @@ namespace SelsaRen.Clean.Forms {
             this.gbx2005Objects.Controls.Add(this.colorAssemblyText);
             this.gbx2005Objects.Controls.Add(this.colorAssemblyShape);
             this.gbx2005Objects.Controls.Add(this.label4);
-            this.InitializeComponentPart2 ();
-            this.InitializeComponentPart3();
-            this.InitializeComponentPart4();
-            this.InitializeComponentPart5 ();
-            this.InitializeComponentPart6 ();
-            this.InitializeComponentPart7();
-            this.InitializeComponentPart8() ;
+            this.InitializeNewerObjectRows ();
+            this.InitializeKeyAndBindingRows();
+            this.InitializeStorageRows();
+            this.InitializeServiceBrokerRows ();
+            this.InitializeRowLabelsAndColours ();
+            this.InitializeBasicObjectRowsAndButtons();
+            this.InitializePagesAndBottomBar() ;
         }
     }
 }

@@ -2,7 +2,7 @@ namespace SelsaRen.Clean.Forms
 {
     public partial class DependencyViewerOptionsForm
     {
-        private void InitializeComponentPart5()
+        private void InitializeServiceBrokerRows()
         {
             colorSynonymShape.ColorPicker.ShowMoreColorsButton = false;
             colorSynonymShape.ColorPicker.ShowToolTips = false;

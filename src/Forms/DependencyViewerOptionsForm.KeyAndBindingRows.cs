@@ -10,7 +10,7 @@ namespace SelsaRen.Clean.Forms
         /// <summary>
         /// Row columns: icon at x 8, label 32, shape 160, shape colour 289, text colour 357.
         /// </summary>
-        private void InitializeComponentPart3()
+        private void InitializeKeyAndBindingRows()
         {
             // 
             // cbxCertificatesShape

@@ -12,9 +12,9 @@ namespace SelsaRen.Clean.Forms
 		//It can be modified using the Windows Form Designer.  
 		//Do not modify it using the code editor.
 		/// <summary>
-		/// InitializeComponentPart2
+		/// InitializeNewerObjectRows
 		/// </summary>
-		private void InitializeComponentPart2()
+		private void InitializeNewerObjectRows()
 		{
 			((System.Windows.Forms.Control)(this.gbx2005Objects)).Controls.Add((System.Windows.Forms.Control)(this.colorFCShape));
 			((System.Windows.Forms.Control)(this.gbx2005Objects)).Controls.Add((System.Windows.Forms.Control)(this.colorRouteText));

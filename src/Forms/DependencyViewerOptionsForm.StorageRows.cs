@@ -15,7 +15,7 @@ namespace SelsaRen.Clean.Forms
         /// <summary>
         /// Each object row aligns icon at x 8, shape 160, shape colour 289, text colour 357.
         /// </summary>
-        private void InitializeComponentPart4()
+        private void InitializeStorageRows()
         {
             cbxAsymetricKeysShape.ControlAppearance.ButtonAppearance = Janus.Windows.EditControls.ButtonAppearance.Style1;
             cbxAsymetricKeysShape.ControlAppearance.ControlColor = System.Drawing.Color.White;

@@ -4,7 +4,7 @@ namespace SelsaRen.Clean.Forms
 {
     public partial class DependencyViewerOptionsForm : Common.Metro.MetroForm
     {
-        private void InitializeComponentPart6()
+        private void InitializeRowLabelsAndColours()
         {
             this.colorAssemblyShape.ColorPicker.Font = new Font("Segoe UI", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.colorAssemblyShape.ColorPicker.ForeColor = Color.FromArgb(38, 38, 38);

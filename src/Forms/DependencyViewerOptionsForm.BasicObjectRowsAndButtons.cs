@@ -6,7 +6,7 @@ namespace SelsaRen.Clean.Forms
 		/// Each shape combo's TabIndex comes just before its colour picker's, so keep each pair
 		/// adjacent.
 		/// </summary>
-		private void InitializeComponentPart7()
+		private void InitializeBasicObjectRowsAndButtons()
 		{
 			this.colorFunctionShape.ColorPicker.Name = "";
 			this.colorFunctionShape.ColorPicker.SelectedColor = System.Drawing.Color.FromArgb(((int)(((byte)(38)))), ((int)(((byte)(38)))), ((int)(((byte)(38)))));

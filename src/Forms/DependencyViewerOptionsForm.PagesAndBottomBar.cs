@@ -4,7 +4,7 @@ namespace SelsaRen.Clean.Forms
 	{
 		// The rest of the layout: the general page below cbFitToPage, the shape page, the page
 		// buttons, the bottom bar, the form itself, and the end of every BeginInit/SuspendLayout.
-		private void InitializeComponentPart8()
+		private void InitializePagesAndBottomBar()
 		{
 			this.cbFitToPage.Text = "Fit to page printing";
 			this.cbFitToPage.CheckedChanged += new System.EventHandler(this.chkFitToPage_CheckedChanged);
