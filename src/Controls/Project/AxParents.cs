@@ -230,13 +230,13 @@ namespace SelsaRen.Clean.Controls.Project
             // "server.database", for example "SRV01.Sales". Any other text, including a different
             // case, counts as external.
             string dbName = Model.Project.DatabaseInfo.DatabaseName;
-            string serverNane = Model.Project.DatabaseInfo.RealServerName;
+            string serverName = Model.Project.DatabaseInfo.RealServerName;
 
-            string getCollum = serverNane + "." + dbName;
+            string location = serverName + "." + dbName;
 
             // The location is read from the cell at index 3, so this depends on the column order
             // in the grid layout.
-            if(row.Cells[3].Text.ToString() == getCollum)
+            if(row.Cells[3].Text == location)
             {
                 return false;
             }
