@@ -450,7 +450,7 @@ namespace SelsaRen.Clean
         /// reference lists and a null project. The AdditionalInfo and scripting object are shared
         /// with the source by reference, not duplicated.
         /// </summary>
-        public SqlObject(SqlObject obj) : base((SqlObjectIdent) obj)
+        public SqlObject(SqlObject obj) : base(obj)
         {
             m_createDate = obj.m_createDate;
             m_text = obj.m_text;
@@ -1037,7 +1037,7 @@ namespace SelsaRen.Clean
                     refRow.Append("</td>");
 
                     refRow.Append("<td>");
-                    refRow.Append(wantProp.DependencyTypeString.ToString());
+                    refRow.Append(wantProp.DependencyTypeString);
                     refRow.Append("</td>");
 
                     refRow.Append("<td>");
@@ -1205,7 +1205,7 @@ namespace SelsaRen.Clean
                     refRow.Append("</td>");
 
                     refRow.Append(string.Format(CultureInfo.InvariantCulture, "<td rowspan={0} valign=top>", Math.Max(1, localRowSpanForParentsColumns)));
-                    refRow.Append(wantProp.DependencyTypeString.ToString());
+                    refRow.Append(wantProp.DependencyTypeString);
                     refRow.Append("</td>");
 
                     refRow.Append(string.Format(CultureInfo.InvariantCulture, "<td rowspan={0} valign=top>", Math.Max(1, localRowSpanForParentsColumns)));

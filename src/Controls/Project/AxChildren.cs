@@ -176,7 +176,7 @@ namespace SelsaRen.Clean.Controls.Project
             var Servername = Model.Project.DatabaseInfo.RealServerName;
             var ProjServerDbname = Servername+"."+ProjectDataBasename;
 
-            if (row.Cells[3].Text.ToString() == ProjServerDbname)
+            if (row.Cells[3].Text == ProjServerDbname)
             {
                 return false;
             }

@@ -87,7 +87,7 @@ namespace SelsaRen.Clean.Gui.Controls
                 //draw description
                 if (!string.IsNullOrEmpty(this.Description))
                     using (Font font = new Font(Font.FontFamily, 1.2f * Font.Size))
-                        TextRenderer.DrawText((IDeviceContext)e.Graphics, this.Description,
+                        TextRenderer.DrawText(e.Graphics, this.Description,
                             font,
                             new Point(Image != null ? Image.Width + 8 : 0, 8),
                             MetroColorScheme.Fore);

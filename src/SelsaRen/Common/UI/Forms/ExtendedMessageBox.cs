@@ -413,8 +413,7 @@ namespace SelsaRen.Common.UI.Forms
                 buttons.Clear();
             }
 
-            MessageBoxButtons button = btns;
-            switch (button)
+            switch (btns)
             {
                 case MessageBoxButtons.AbortRetryIgnore:
                     AddButton("Abort", DialogResult.Abort);
