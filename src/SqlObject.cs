@@ -910,7 +910,7 @@ namespace SelsaRen.Clean
                         string str = RetreiveSql2000DropScript(m_scriptingObject);
                         sqlDropStatement.Append(str);
                     } 
-                    else if((long) m_scriptingObject.ObjectClass == 512)
+                    else if(m_scriptingObject.ObjectClass == SqlObjClass.ApplicationRole)
                         sqlDropStatement.AppendFormat("DROP APPLICATION {0} {1}", typename, objName);
                     else
                     {
