@@ -586,7 +586,6 @@ namespace SelsaRen.Clean.Forms
                         {
                             foreach (Line line in m_viewer.DependencyViewerDiagram.Lines.Values)
                             {
-                                bUse = true;
                                 if (isParent)
                                 {
                                     if (line.Start.Shape == target &&

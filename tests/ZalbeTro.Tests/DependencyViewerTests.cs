@@ -278,6 +278,8 @@ namespace ZalbeTro.Tests
                 Assert.True(grid.SelectedItems.Count > 1);
                 item("Uncheck all");
                 Assert.Empty(Labels(v));
+                Assert.True(grid.Find(grid.RootTable.Columns["Name"], ConditionOperator.Equal, "vOrders", -1, 1));
+                Assert.Empty(Get<TreeView>(v, "tvDeps").Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()));
                 item("Check all");
                 Assert.Equal(4, Labels(v).Length);
 
