@@ -164,7 +164,7 @@ namespace SelsaRen.Clean.Forms
                                 {
                                     if (!elements.Contains(item.Key))
                                     {
-                                        break;
+                                        continue;
                                     }
 
                                     si = item;
