@@ -227,8 +227,8 @@ namespace SelsaRen.Clean.Controls.ProjectSettings
 			// changes don't start a bulk update.
 			if (checkbox.CheckboxType == CheckBoxType.SingleCheck || checkbox.CheckboxType == CheckBoxType.SingleCheckFilter)
 			{
-				UpdateCheckState();
 				m_dontUpdate = false;
+				UpdateCheckState();
 				return;
 			}
 
