@@ -151,8 +151,7 @@ namespace SelsaRen.Clean
         /// </summary>
         public string Database
         {
-            // Database and Server read m_database, which no constructor shown sets.
-            get { return m_database.DatabaseInfo.DatabaseName; }
+            get { return m_project.Session.DatabaseName; }
         }
 
         /// <summary>
@@ -328,7 +327,7 @@ namespace SelsaRen.Clean
         /// </summary>
         public string Server
         {
-            get { return m_database.DatabaseInfo.ServerName; }
+            get { return m_project.Session.ServerName; }
         }
 
         /// <summary>
