@@ -30,8 +30,11 @@ namespace SelsaRen.Clean.Classes
 		/// <param name="collection"></param>
 		public SqlObjectCollection(SqlObjectCollection collection)
 		{
-			// Each item is deep-copied through the SqlObject copy constructor. The type and flags
-			// keep their defaults, so Type is not copied from the source.
+			// Each item is deep-copied through the SqlObject copy constructor; the type and flags
+			// are copied from the source.
+			m_objectType = collection.m_objectType;
+			m_analyze = collection.m_analyze;
+			m_analyzeAllItems = collection.m_analyzeAllItems;
 			foreach (SqlObject item in collection)
 			{
 				Add(new SqlObject(item));
